@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace MSN_Couleur
+{
+	/// <summary>
+	/// Named list of plain strings.
+	/// </summary>
+	public class TextList : List<string>
+	{}
+}
