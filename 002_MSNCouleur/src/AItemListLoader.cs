@@ -5,7 +5,6 @@ using Lantelix.NetWorkServices;
 
 namespace MSN_Couleur
 {
-    public delegate void SelectIndexDelegate(IItemLister list, int i);
 
     /// <summary>
     /// Self-typed list: Type is the concrete subclass, which gets one shared Instance.

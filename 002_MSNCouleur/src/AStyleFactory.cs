@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace MSN_Couleur
 {
-    public delegate void StyleFactoryModifyDelegate(IStyleFactory sender, FormattedText text);
 
     /// <summary>
     /// Fabrique de Texte Stylisé, Interface commune a tous les stylisateurs

@@ -43,7 +43,7 @@ namespace MSN_Couleur
     /// Loader for "alphabet.txt"; lines look like "{:Group-Header:} a b c", with "-Header"
     /// optional.
     /// </summary>
-    public class AlphabetListMaker<T> : Lantelix.ItemList.AItemListLoader<T, AlphabetLetters> where T : AlphabetListMaker<T>, new()
+    public class AlphabetListMaker<T> : AItemListLoader<T, AlphabetLetters> where T : AlphabetListMaker<T>, new()
     {
         /// <summary>
         /// Group stops at the first '-', so a group name cannot contain '-'; Header runs up to the

@@ -48,7 +48,7 @@ namespace MSN_Couleur
             // shared instance is therefore not reentrant.
             lstcolor.Clear();
 
-            LastErrors = getLastErrors(result, text, true, true, true, true, true, true, true, true, true);
+            LastErrors = getLastErrors(result, text, true, true, true, true, true, true, true, true, true, -1, -1);
             return result;
         }
 

@@ -28,7 +28,7 @@ namespace MSN_Couleur
             // tags take the value through {0}.
             string result = Convert(text, "[g]", "[/g]", "[i]", "[/i]", "[s]", "[/s]", "", "", "[c={0}]", "[/c]", "[f={0}]", "[/f]", COLOR_RGB, null);
             // The flags tell which features of the text this format could not express.
-            LastErrors = getLastErrors(result, text, true, true, true, false, true, true, false, true, false);
+            LastErrors = getLastErrors(result, text, true, true, true, false, true, true, false, true, false, -1, -1);
             return result;
         }
     }

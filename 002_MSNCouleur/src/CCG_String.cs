@@ -30,7 +30,7 @@ namespace MSN_Couleur
                 result += item.Char;
 
             // Only the last two features are reported as kept; all others count as lost.
-            LastErrors = getLastErrors(result, text, false, false, false, false, false, false, false, true, true);
+            LastErrors = getLastErrors(result, text, false, false, false, false, false, false, false, true, true, -1, -1);
             return result;
         }
     }

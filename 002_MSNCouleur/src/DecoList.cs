@@ -1,6 +1,5 @@
 using System;
 using Lantelix.DataManager;
-using Lantelix.DataManager.DataType;
 
 
 namespace MSN_Couleur

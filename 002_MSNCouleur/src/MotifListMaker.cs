@@ -3,7 +3,7 @@ namespace MSN_Couleur
     /// <summary>
     /// Loader that reads "motif.txt" and turns every line into one CharType, with no validation.
     /// </summary>
-    public class MotifListMaker<T> : Lantelix.ItemList.AItemListLoader<T, CharType> where T : MotifListMaker<T>, new()
+    public class MotifListMaker<T> : AItemListLoader<T, CharType> where T : MotifListMaker<T>, new()
     {
 
         protected MotifListMaker() : base("motif.txt") { }

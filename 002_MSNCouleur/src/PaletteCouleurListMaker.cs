@@ -8,7 +8,7 @@ namespace MSN_Couleur
     /// Base pour les contruction des listes de palettes de couleurs
     /// </summary>
     /// <typeparam name="T">Contruction direct ou derivé de type T</typeparam>
-    public class PaletteCouleurListMaker<T> : Lantelix.ItemList.AItemListLoader<T,PaletteCouleur> where T : PaletteCouleurListMaker<T>, new()
+    public class PaletteCouleurListMaker<T> : AItemListLoader<T,PaletteCouleur> where T : PaletteCouleurListMaker<T>, new()
     {
         /// <summary>
         /// Matches lines like "{:Name:} #FF0000, 12, 3": a word-character name followed by

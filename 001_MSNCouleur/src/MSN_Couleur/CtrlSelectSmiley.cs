@@ -5,7 +5,6 @@ namespace MSN_Couleur
     using System.Drawing;
     using System.Windows.Forms;
     using MSN_Couleur.Motif;
-    using CommonGraphic;
 
     public class CtrlSelectSmiley : UserControl
     {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Lantelix.ItemList;
 using Lantelix.NetWorkServices;
 
 namespace MSN_Couleur.Motif

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace MSN_Couleur
+{
+    public partial class FrmMSNCouleur : Form
+    {
+        public FrmMSNCouleur()
+        {
+            InitializeComponent();
+        }
+    }
+}
