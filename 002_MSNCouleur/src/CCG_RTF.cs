@@ -109,7 +109,7 @@ namespace MSN_Couleur
             string result = "{\\colortbl ;";
             foreach (ColorIndex item in lstcolor)
             {
-                result += string.Format("\\red{0}\\green{1}\\blue{2}; ", item.Color.R, item.Color.G, item.Color.B);
+                result += string.Format("\\red{0}\\green{1}\\blue{2};", item.Color.R, item.Color.G, item.Color.B);
             }
 
             return result + "}\n";

@@ -29,19 +29,258 @@ namespace MSN_Couleur
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.formatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.txtPseudo = new System.Windows.Forms.TextBox();
+            this.cboLeet = new System.Windows.Forms.ComboBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPredefinit = new System.Windows.Forms.TabPage();
+            this.label35 = new System.Windows.Forms.Label();
+            this.cboTheme = new System.Windows.Forms.ComboBox();
+            this.lblLoadPredefinit = new System.Windows.Forms.Label();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.lstPredefinit = new MSN_Couleur.Graphic.CtrlRichTextList();
+            this.label7 = new System.Windows.Forms.Label();
+            this.richTxtPreview = new System.Windows.Forms.RichTextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtCodeColor = new System.Windows.Forms.TextBox();
+            this.lblNbChars = new System.Windows.Forms.Label();
+            this.chkColorDit = new System.Windows.Forms.CheckBox();
+            this.chkRemoveDit = new System.Windows.Forms.CheckBox();
+            this.butCopier = new System.Windows.Forms.Button();
+            this.menuStrip1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabPredefinit.SuspendLayout();
+            this.groupBox4.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.formatToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(640, 24);
+            this.menuStrip1.TabIndex = 0;
+            // 
+            // formatToolStripMenuItem
+            // 
+            this.formatToolStripMenuItem.Name = "formatToolStripMenuItem";
+            this.formatToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
+            this.formatToolStripMenuItem.Text = "Format";
+            // 
+            // txtPseudo
+            // 
+            this.txtPseudo.Location = new System.Drawing.Point(12, 32);
+            this.txtPseudo.Name = "txtPseudo";
+            this.txtPseudo.Size = new System.Drawing.Size(360, 20);
+            this.txtPseudo.TabIndex = 1;
+            this.txtPseudo.TextChanged += new System.EventHandler(this.txtPseudo_TextChanged);
+            // 
+            // cboLeet
+            // 
+            this.cboLeet.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboLeet.Location = new System.Drawing.Point(378, 31);
+            this.cboLeet.MaxDropDownItems = 20;
+            this.cboLeet.Name = "cboLeet";
+            this.cboLeet.Size = new System.Drawing.Size(170, 21);
+            this.cboLeet.TabIndex = 2;
+            this.cboLeet.SelectedIndexChanged += new System.EventHandler(this.cboLeet_SelectedIndexChanged);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPredefinit);
+            this.tabControl1.Location = new System.Drawing.Point(12, 60);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(616, 300);
+            this.tabControl1.TabIndex = 5;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPredefinit
+            // 
+            this.tabPredefinit.Controls.Add(this.label35);
+            this.tabPredefinit.Controls.Add(this.cboTheme);
+            this.tabPredefinit.Controls.Add(this.lblLoadPredefinit);
+            this.tabPredefinit.Controls.Add(this.groupBox4);
+            this.tabPredefinit.Location = new System.Drawing.Point(4, 22);
+            this.tabPredefinit.Name = "tabPredefinit";
+            this.tabPredefinit.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPredefinit.Size = new System.Drawing.Size(608, 274);
+            this.tabPredefinit.TabIndex = 0;
+            this.tabPredefinit.Text = "Prédéfinit";
+            this.tabPredefinit.UseVisualStyleBackColor = true;
+            // 
+            // label35
+            // 
+            this.label35.Location = new System.Drawing.Point(6, 9);
+            this.label35.Name = "label35";
+            this.label35.Size = new System.Drawing.Size(80, 16);
+            this.label35.TabIndex = 0;
+            this.label35.Text = "Thèmes";
+            // 
+            // cboTheme
+            // 
+            this.cboTheme.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTheme.Location = new System.Drawing.Point(92, 6);
+            this.cboTheme.Name = "cboTheme";
+            this.cboTheme.Size = new System.Drawing.Size(200, 21);
+            this.cboTheme.TabIndex = 1;
+            this.cboTheme.SelectedIndexChanged += new System.EventHandler(this.cboTheme_SelectedIndexChanged);
+            // 
+            // lblLoadPredefinit
+            // 
+            this.lblLoadPredefinit.Location = new System.Drawing.Point(310, 9);
+            this.lblLoadPredefinit.Name = "lblLoadPredefinit";
+            this.lblLoadPredefinit.Size = new System.Drawing.Size(200, 16);
+            this.lblLoadPredefinit.TabIndex = 2;
+            this.lblLoadPredefinit.Text = "Chargement...";
+            this.lblLoadPredefinit.Visible = false;
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.lstPredefinit);
+            this.groupBox4.Location = new System.Drawing.Point(6, 33);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(596, 235);
+            this.groupBox4.TabIndex = 3;
+            this.groupBox4.TabStop = false;
+            this.groupBox4.Text = "Résultat";
+            // 
+            // lstPredefinit
+            // 
+            this.lstPredefinit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lstPredefinit.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lstPredefinit.Name = "lstPredefinit";
+            this.lstPredefinit.TabIndex = 0;
+            this.lstPredefinit.SelectionChanged += new System.EventHandler(this.lstPredefinit_SelectionChanged);
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(12, 366);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(300, 16);
+            this.label7.TabIndex = 6;
+            this.label7.Text = "Aperçu";
+            // 
+            // richTxtPreview
+            // 
+            this.richTxtPreview.BackColor = System.Drawing.Color.White;
+            this.richTxtPreview.Location = new System.Drawing.Point(12, 384);
+            this.richTxtPreview.Name = "richTxtPreview";
+            this.richTxtPreview.ReadOnly = true;
+            this.richTxtPreview.Size = new System.Drawing.Size(616, 50);
+            this.richTxtPreview.TabIndex = 7;
+            this.richTxtPreview.Text = "";
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(12, 440);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(616, 16);
+            this.label6.TabIndex = 8;
+            this.label6.Text = "Code";
+            // 
+            // txtCodeColor
+            // 
+            this.txtCodeColor.Location = new System.Drawing.Point(12, 458);
+            this.txtCodeColor.Multiline = true;
+            this.txtCodeColor.Name = "txtCodeColor";
+            this.txtCodeColor.ReadOnly = true;
+            this.txtCodeColor.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtCodeColor.Size = new System.Drawing.Size(500, 60);
+            this.txtCodeColor.TabIndex = 9;
+            // 
+            // lblNbChars
+            // 
+            this.lblNbChars.Location = new System.Drawing.Point(518, 458);
+            this.lblNbChars.Name = "lblNbChars";
+            this.lblNbChars.Size = new System.Drawing.Size(110, 16);
+            this.lblNbChars.TabIndex = 10;
+            // 
+            // chkColorDit
+            // 
+            this.chkColorDit.Location = new System.Drawing.Point(12, 526);
+            this.chkColorDit.Name = "chkColorDit";
+            this.chkColorDit.Size = new System.Drawing.Size(240, 20);
+            this.chkColorDit.TabIndex = 11;
+            this.chkColorDit.Text = "Colorer le mot \"dit:\"";
+            this.chkColorDit.CheckedChanged += new System.EventHandler(this.chkDit_CheckedChanged);
+            // 
+            // chkRemoveDit
+            // 
+            this.chkRemoveDit.Location = new System.Drawing.Point(258, 526);
+            this.chkRemoveDit.Name = "chkRemoveDit";
+            this.chkRemoveDit.Size = new System.Drawing.Size(254, 20);
+            this.chkRemoveDit.TabIndex = 12;
+            this.chkRemoveDit.Text = "Masquer le mot \"dit:\"";
+            this.chkRemoveDit.CheckedChanged += new System.EventHandler(this.chkDit_CheckedChanged);
+            // 
+            // butCopier
+            // 
+            this.butCopier.Location = new System.Drawing.Point(518, 480);
+            this.butCopier.Name = "butCopier";
+            this.butCopier.Size = new System.Drawing.Size(110, 38);
+            this.butCopier.TabIndex = 13;
+            this.butCopier.Text = "Copier";
+            this.butCopier.Click += new System.EventHandler(this.butCopier_Click);
             // 
             // FrmMSNCouleur
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(620, 560);
+            this.ClientSize = new System.Drawing.Size(640, 554);
+            this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.txtPseudo);
+            this.Controls.Add(this.cboLeet);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.richTxtPreview);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.txtCodeColor);
+            this.Controls.Add(this.lblNbChars);
+            this.Controls.Add(this.chkColorDit);
+            this.Controls.Add(this.chkRemoveDit);
+            this.Controls.Add(this.butCopier);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MainMenuStrip = this.menuStrip1;
+            this.MaximizeBox = false;
             this.Name = "FrmMSNCouleur";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MSN Couleur";
+            this.Load += new System.EventHandler(this.FrmMSNCouleur_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabPredefinit.ResumeLayout(false);
+            this.groupBox4.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
+
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem formatToolStripMenuItem;
+        private System.Windows.Forms.TextBox txtPseudo;
+        private System.Windows.Forms.ComboBox cboLeet;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPredefinit;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.ComboBox cboTheme;
+        private System.Windows.Forms.Label lblLoadPredefinit;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private MSN_Couleur.Graphic.CtrlRichTextList lstPredefinit;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.RichTextBox richTxtPreview;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox txtCodeColor;
+        private System.Windows.Forms.Label lblNbChars;
+        private System.Windows.Forms.CheckBox chkColorDit;
+        private System.Windows.Forms.CheckBox chkRemoveDit;
+        private System.Windows.Forms.Button butCopier;
     }
 }

@@ -1,13 +1,195 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using Lantelix.Translation;
 
 namespace MSN_Couleur
 {
+    /// <summary>
+    /// Fenêtre principale : le pseudo passe par la fabrique de l'onglet visible, le résultat est
+    /// montré en aperçu et en code du format choisi.
+    /// </summary>
     public partial class FrmMSNCouleur : Form
     {
+        /// <summary>
+        /// Les fabriques de tous les onglets ; chaque onglet porte la sienne dans Tag.
+        /// </summary>
+        AllFactory factories = new AllFactory();
+        SF_Prédéfinit sfPredefinit = new SF_Prédéfinit();
+
+        IColorCodeGen codegen = CCG_MSN.Inst;
+        FormattedText result = new FormattedText();
+        Leeter leet;
+
+        List<AutoText> predefinits;
+        bool filling_predefinit;
+
         public FrmMSNCouleur()
         {
             InitializeComponent();
+            tabPredefinit.Tag = sfPredefinit;
+            foreach (TabPage tab in tabControl1.TabPages)
+            {
+                IStyleFactory sf = (IStyleFactory)tab.Tag;
+                sf.OnModify += new StyleFactoryModifyDelegate(factory_OnModify);
+                factories.Add(sf);
+            }
         }
+
+        private void FrmMSNCouleur_Load(object sender, EventArgs e)
+        {
+            Trans.TranslateForm(this, toolTip1);
+            foreach (IColorCodeGen ccg in ColorCodeGenList.List)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(ccg.Name);
+                item.Tag = ccg;
+                item.Checked = ccg == codegen;
+                item.Click += new EventHandler(formatItem_Click);
+                formatToolStripMenuItem.DropDownItems.Add(item);
+            }
+            foreach (Leeter l in Leeter.ListLeeter)
+                cboLeet.Items.Add(l.Conv(Config.LeeterFake).ToString());
+
+            // Leet et Decoration sont donnés avant tout Update d'une fabrique active.
+            factories.Leet = leet = Leeter.ListLeeter[0];
+            factories.Decoration = new DecorationColor();
+            factories.Suffixe = getSuffixe();
+
+            cboTheme.Items.Add(Trans.GetString("ThemeListAll"));
+            // Les thèmes sont connus une fois style.txt lu.
+            AutoStyle styles = AutoStyle.Instance;
+            foreach (Theme theme in ThemeList.GlobalList)
+                cboTheme.Items.Add(theme);
+
+            txtPseudo.Text = Trans.GetString("ConfDefNick");
+            cboLeet.SelectedIndex = 0;
+            cboTheme.SelectedIndex = 0;
+            tabControl1_SelectedIndexChanged(this, EventArgs.Empty);
+        }
+
+        #region Partie commune
+
+        private void txtPseudo_TextChanged(object sender, EventArgs e)
+        {
+            factories.Pseudo = txtPseudo.Text;
+            FillPredefinit();
+        }
+
+        private void cboLeet_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            leet = Leeter.ListLeeter[cboLeet.SelectedIndex];
+            factories.Leet = leet;
+            FillPredefinit();
+        }
+
+        private void chkDit_CheckedChanged(object sender, EventArgs e)
+        {
+            factories.Suffixe = getSuffixe();
+        }
+
+        /// <summary>
+        /// Style de ce qui suit le pseudo ("dit:") : en blanc s'il est masqué, dans la couleur de
+        /// la fin du pseudo s'il est coloré, sinon sans style.
+        /// </summary>
+        private StyledText getSuffixe()
+        {
+            if (chkRemoveDit.Checked)
+                return new StyledText(new ColorIndex(0), ColorIndex.Default);
+            if (chkColorDit.Checked)
+                return null;
+            return new StyledText();
+        }
+
+        /// <summary>
+        /// Seule la fabrique de l'onglet visible est active ; elle donne le résultat.
+        /// </summary>
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            factories.Enabled = false;
+            IStyleFactory sf = (IStyleFactory)tabControl1.SelectedTab.Tag;
+            sf.Enabled = true;
+            sf.Update();
+        }
+
+        private void factory_OnModify(IStyleFactory sender, FormattedText text)
+        {
+            ShowResult(text);
+        }
+
+        private void ShowResult(FormattedText text)
+        {
+            result = text;
+            richTxtPreview.Rtf = CCG_RTF.Inst.Convert(text);
+            txtCodeColor.Text = codegen.Convert(text);
+            lblNbChars.Text = txtCodeColor.Text.Length + " " + Trans.GetString("FrmMSNCouleur.NbChars");
+        }
+
+        private void formatItem_Click(object sender, EventArgs e)
+        {
+            foreach (ToolStripMenuItem item in formatToolStripMenuItem.DropDownItems)
+                item.Checked = item == sender;
+            codegen = (IColorCodeGen)((ToolStripMenuItem)sender).Tag;
+            ShowResult(result);
+        }
+
+        private void butCopier_Click(object sender, EventArgs e)
+        {
+            string[] errors = codegen.LastErrors;
+            if (errors != null && errors.Length > 0)
+            {
+                string message = string.Format(Trans.GetString("ERROR_CODE.message"), codegen.Name) + Environment.NewLine
+                    + string.Join(Environment.NewLine, errors) + Environment.NewLine
+                    + Trans.GetString("ERROR_CODE.message2");
+                if (MessageBox.Show(message, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                    return;
+            }
+            if (txtCodeColor.Text.Length > 0)
+                Clipboard.SetText(txtCodeColor.Text);
+            else
+                Clipboard.Clear();
+        }
+
+        #endregion
+
+        #region Onglet Prédéfinit
+
+        private void cboTheme_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            FillPredefinit();
+        }
+
+        /// <summary>
+        /// Une ligne par style du thème choisi, avec le pseudo courant ; le style choisi reste
+        /// sélectionné.
+        /// </summary>
+        private void FillPredefinit()
+        {
+            if (leet == null || cboTheme.SelectedIndex < 0)
+                return;
+            bool typing = txtPseudo.Focused;
+            filling_predefinit = true;
+            lblLoadPredefinit.Visible = true;
+            predefinits = AutoStyle.Instance.getByTheme(cboTheme.SelectedItem as Theme);
+            lstPredefinit.Clear();
+            lstPredefinit.ItemCount = predefinits.Count;
+            FormattedText pseudo = leet.Conv((FormattedText)txtPseudo.Text);
+            foreach (AutoText at in predefinits)
+                lstPredefinit.Add(CCG_RTF.Inst.Convert(at.Text(pseudo)));
+            lstPredefinit.SelectedIndex = predefinits.IndexOf(sfPredefinit.CurrentFormatter as AutoText);
+            lblLoadPredefinit.Visible = false;
+            filling_predefinit = false;
+            if (typing)
+                txtPseudo.Focus();
+        }
+
+        private void lstPredefinit_SelectionChanged(object sender, EventArgs e)
+        {
+            if (filling_predefinit)
+                return;
+            int index = lstPredefinit.SelectedIndex;
+            sfPredefinit.CurrentFormatter = index >= 0 ? predefinits[index] : null;
+        }
+
+        #endregion
     }
 }

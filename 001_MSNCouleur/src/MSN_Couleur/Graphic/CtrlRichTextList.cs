@@ -147,8 +147,10 @@ namespace MSN_Couleur.Graphic
             lstitem.Add(rtb);
             tableLayoutPanel1.Controls.Add(rtb, 0, rowindex);
             tableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
-            // Assumes a RowStyle already exists for this row index. Each row is fixed at 20
-            // pixels.
+            // A RowStyle is added when none exists yet for this row index. Each row is fixed at
+            // 20 pixels.
+            if (tableLayoutPanel1.RowStyles.Count <= rowindex)
+                tableLayoutPanel1.RowStyles.Add(new RowStyle());
             tableLayoutPanel1.RowStyles[rowindex].SizeType = SizeType.Absolute;
             tableLayoutPanel1.RowStyles[rowindex].Height = 20;
             tableLayoutPanel1.Margin = new Padding(1);

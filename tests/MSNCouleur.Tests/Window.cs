@@ -1,0 +1,70 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using MSN_Couleur;
+
+namespace MSNCouleur.Tests
+{
+    /// <summary>
+    /// Opens the main window as the program does and reaches its controls by their names.
+    /// </summary>
+    static class Window
+    {
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Open(Action<FrmMSNCouleur> body)
+        {
+            Gui.Run(() =>
+            {
+                using (FrmMSNCouleur frm = new FrmMSNCouleur())
+                {
+                    frm.Show();
+                    Gui.Pump();
+                    body(frm);
+                }
+            });
+        }
+
+        public static string Code(Form frm)
+        {
+            return Get<TextBox>(frm, "txtCodeColor").Text;
+        }
+
+        public static void Type(Form frm, string pseudo)
+        {
+            Get<TextBox>(frm, "txtPseudo").Text = pseudo;
+            Gui.Pump();
+        }
+
+        public static void Click(Form frm, string button)
+        {
+            Get<Button>(frm, button).PerformClick();
+            Gui.Pump();
+        }
+
+        /// <summary>
+        /// Runs the action and answers each modal window that it opens; gives how many were answered.
+        /// </summary>
+        public static int Answer(DialogResult answer, Action action)
+        {
+            int count = 0;
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal && f.DialogResult == DialogResult.None)
+                    {
+                        count++;
+                        f.DialogResult = answer;
+                        return;
+                    }
+            };
+            Application.Idle += idle;
+            try { action(); }
+            finally { Application.Idle -= idle; }
+            return count;
+        }
+    }
+}
