@@ -1,0 +1,76 @@
+using System.Drawing;
+using MSN_Couleur;
+using Lantelix.Translation;
+using Xunit;
+
+namespace MSNCouleur.Tests
+{
+    /// <summary>
+    /// Typed codes, the encoders' error lists and the predefined style patterns.
+    /// </summary>
+    public class CodeRulesTests
+    {
+        public CodeRulesTests()
+        {
+            Gui.Run(() => { });
+        }
+
+        [Fact]
+        public void TypedCodesSetTheStyleOfWhatFollows()
+        {
+            FormattedText t = new FormattedText("·$04,12a·#b·0c");
+            Assert.Equal(3, t.Count);
+            Assert.Equal(4, t[0].Style.Front.Index);
+            Assert.Equal(12, t[0].Style.Back.Index);
+            Assert.True(t[1].Style.Gras);
+            Assert.True(t[2].Style.Front.isDefault && !t[2].Style.Gras);
+
+            t = new FormattedText("\u0003" + "4x\u0002y\u0003z·$#00FF00v·$(255,0,0)w");
+            Assert.Equal(4, t[0].Style.Front.Index);
+            Assert.True(t[1].Style.Gras);
+            Assert.True(t[2].Style.Front.isDefault);
+            Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), t[3].Style.Front.Color.ToArgb());
+            Assert.Equal(ColorIndex.COLOR_PERSO, t[4].Style.Front.Index);
+            Assert.Equal(255, t[4].Style.Front.Color.R);
+        }
+
+        [Fact]
+        public void EncodersListWhatTheirFormatCannotCarry()
+        {
+            FormattedText plain = new FormattedText("Bob");
+            foreach (IColorCodeGen format in ColorCodeGenList.List)
+            {
+                format.Convert(plain);
+                Assert.Empty(format.LastErrors);
+            }
+
+            CCG_String.Inst.Convert(new FormattedText("·$04Bob"));
+            Assert.Equal(new string[] { Trans.GetString("ERROR_CODE.textcolor") }, CCG_String.Inst.LastErrors);
+
+            CCG_IRC.Inst.Convert(new FormattedText("·&♥:)·$16x"));
+            Assert.Contains(Trans.GetString("ERROR_CODE.italic"), CCG_IRC.Inst.LastErrors);
+            Assert.Contains(Trans.GetString("ERROR_CODE.unicode"), CCG_IRC.Inst.LastErrors);
+            Assert.Contains(Trans.GetString("ERROR_CODE.smiley"), CCG_IRC.Inst.LastErrors);
+            Assert.Contains(string.Format(Trans.GetString("ERROR_CODE.maxcolor_index"), 16, 15), CCG_IRC.Inst.LastErrors);
+
+            string code = CCG_MSN.Inst.Convert(new FormattedText(new string('a', 130)));
+            Assert.Equal(new string[] { string.Format(Trans.GetString("ERROR_CODE.max_len"), code.Length, 129) }, CCG_MSN.Inst.LastErrors);
+        }
+
+        [Fact]
+        public void AutoTextAppliesItsPatterns()
+        {
+            Assert.Null(AutoText.Parse("no tag", null));
+            Assert.Null(AutoText.Parse("{:L:}x{:LETTRE:}", null));
+            Assert.Null(AutoText.Parse("{:P:}{:PSEUDO:}{:P:}{:PSEUDO:}", null));
+
+            AutoText letters = AutoText.Parse("{:P:}<{:PSEUDO:}>{:L:}[{:LETTRE:}]{:L:}({:LETTRE:}){:I:}-", null);
+            Assert.Equal("<[a]-(b)- -(c)>", letters.Text("ab c").ToString());
+
+            FormattedText gradient = AutoText.Parse("{:P:}{:PSEUDO:}{:D:}·$04{:TEXT:}{:D:}·$02{:TEXT:}", null).Text("abcdef");
+            Assert.Equal("abcdef", gradient.ToString());
+            Assert.Equal(4, gradient[2].Style.Front.Index);
+            Assert.Equal(2, gradient[3].Style.Front.Index);
+        }
+    }
+}
