@@ -39,6 +39,21 @@ namespace MSNCouleur.Tests
             Gui.Pump();
         }
 
+        public static void ShowTab(Form frm, string tab)
+        {
+            Get<TabControl>(frm, "tabControl1").SelectedTab = Get<TabPage>(frm, tab);
+            Gui.Pump();
+        }
+
+        /// <summary>
+        /// What the colour picker hands to its control once a colour is chosen.
+        /// </summary>
+        public static void PickColor(Form frm, string picker, int index)
+        {
+            Get<CtrlSelectColorAdv>(frm, picker).SelectColorIndex(new ColorIndex(index));
+            Gui.Pump();
+        }
+
         public static void Click(Form frm, string button)
         {
             Get<Button>(frm, button).PerformClick();

@@ -41,6 +41,26 @@ namespace MSN_Couleur
             this.lblLoadPredefinit = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.lstPredefinit = new MSN_Couleur.Graphic.CtrlRichTextList();
+            this.tabDegrade = new System.Windows.Forms.TabPage();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.colDegradeTexte1 = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label2 = new System.Windows.Forms.Label();
+            this.colDegradeTexte2 = new MSN_Couleur.CtrlSelectColorAdv();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.colDegradeFond1 = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label3 = new System.Windows.Forms.Label();
+            this.colDegradeFond2 = new MSN_Couleur.CtrlSelectColorAdv();
+            this.GrpOptAvance = new System.Windows.Forms.GroupBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.numMaxLen = new System.Windows.Forms.NumericUpDown();
+            this.chkNoLimit = new System.Windows.Forms.CheckBox();
+            this.chknbcolor = new System.Windows.Forms.CheckBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.numNbColor = new System.Windows.Forms.NumericUpDown();
+            this.label23 = new System.Windows.Forms.Label();
+            this.lblLastNbColor = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.richTxtPreview = new System.Windows.Forms.RichTextBox();
             this.label6 = new System.Windows.Forms.Label();
@@ -91,6 +111,7 @@ namespace MSN_Couleur
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPredefinit);
+            this.tabControl1.Controls.Add(this.tabDegrade);
             this.tabControl1.Location = new System.Drawing.Point(12, 60);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
@@ -156,6 +177,197 @@ namespace MSN_Couleur
             this.lstPredefinit.TabIndex = 0;
             this.lstPredefinit.SelectionChanged += new System.EventHandler(this.lstPredefinit_SelectionChanged);
             // 
+            // 
+            // tabDegrade
+            // 
+            this.tabDegrade.Controls.Add(this.groupBox1);
+            this.tabDegrade.Controls.Add(this.groupBox2);
+            this.tabDegrade.Controls.Add(this.GrpOptAvance);
+            this.tabDegrade.Location = new System.Drawing.Point(4, 22);
+            this.tabDegrade.Name = "tabDegrade";
+            this.tabDegrade.Padding = new System.Windows.Forms.Padding(3);
+            this.tabDegrade.Size = new System.Drawing.Size(608, 274);
+            this.tabDegrade.TabIndex = 3;
+            this.tabDegrade.Text = "Dégradé";
+            this.tabDegrade.UseVisualStyleBackColor = true;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.colDegradeTexte1);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.colDegradeTexte2);
+            this.groupBox1.Location = new System.Drawing.Point(6, 6);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(290, 84);
+            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Couleur du texte";
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(10, 24);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(160, 16);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Couleur principale";
+            // 
+            // colDegradeTexte1
+            // 
+            this.colDegradeTexte1.Location = new System.Drawing.Point(180, 20);
+            this.colDegradeTexte1.Name = "colDegradeTexte1";
+            this.colDegradeTexte1.Size = new System.Drawing.Size(40, 24);
+            this.colDegradeTexte1.TabIndex = 1;
+            this.colDegradeTexte1.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.colDegrade_SelectColor);
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(10, 54);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(160, 16);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "Couleur de dégradé";
+            // 
+            // colDegradeTexte2
+            // 
+            this.colDegradeTexte2.Location = new System.Drawing.Point(180, 50);
+            this.colDegradeTexte2.Name = "colDegradeTexte2";
+            this.colDegradeTexte2.Size = new System.Drawing.Size(40, 24);
+            this.colDegradeTexte2.TabIndex = 3;
+            this.colDegradeTexte2.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.colDegrade_SelectColor);
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.label4);
+            this.groupBox2.Controls.Add(this.colDegradeFond1);
+            this.groupBox2.Controls.Add(this.label3);
+            this.groupBox2.Controls.Add(this.colDegradeFond2);
+            this.groupBox2.Location = new System.Drawing.Point(312, 6);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(290, 84);
+            this.groupBox2.TabIndex = 1;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Couleur du fond";
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(10, 24);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(160, 16);
+            this.label4.TabIndex = 0;
+            this.label4.Text = "Couleur principale";
+            // 
+            // colDegradeFond1
+            // 
+            this.colDegradeFond1.Location = new System.Drawing.Point(180, 20);
+            this.colDegradeFond1.Name = "colDegradeFond1";
+            this.colDegradeFond1.Size = new System.Drawing.Size(40, 24);
+            this.colDegradeFond1.TabIndex = 1;
+            this.colDegradeFond1.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.colDegrade_SelectColor);
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(10, 54);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(160, 16);
+            this.label3.TabIndex = 2;
+            this.label3.Text = "Couleur de dégradé";
+            // 
+            // colDegradeFond2
+            // 
+            this.colDegradeFond2.Location = new System.Drawing.Point(180, 50);
+            this.colDegradeFond2.Name = "colDegradeFond2";
+            this.colDegradeFond2.Size = new System.Drawing.Size(40, 24);
+            this.colDegradeFond2.TabIndex = 3;
+            this.colDegradeFond2.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.colDegrade_SelectColor);
+            // 
+            // GrpOptAvance
+            // 
+            this.GrpOptAvance.Controls.Add(this.label8);
+            this.GrpOptAvance.Controls.Add(this.numMaxLen);
+            this.GrpOptAvance.Controls.Add(this.chkNoLimit);
+            this.GrpOptAvance.Controls.Add(this.chknbcolor);
+            this.GrpOptAvance.Controls.Add(this.label22);
+            this.GrpOptAvance.Controls.Add(this.numNbColor);
+            this.GrpOptAvance.Controls.Add(this.label23);
+            this.GrpOptAvance.Controls.Add(this.lblLastNbColor);
+            this.GrpOptAvance.Location = new System.Drawing.Point(6, 96);
+            this.GrpOptAvance.Name = "GrpOptAvance";
+            this.GrpOptAvance.Size = new System.Drawing.Size(596, 110);
+            this.GrpOptAvance.TabIndex = 2;
+            this.GrpOptAvance.TabStop = false;
+            this.GrpOptAvance.Text = "Options avancées";
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(10, 24);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(160, 16);
+            this.label8.TabIndex = 0;
+            this.label8.Text = "Longueur maxi";
+            // 
+            // numMaxLen
+            // 
+            this.numMaxLen.Location = new System.Drawing.Point(180, 22);
+            this.numMaxLen.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
+            this.numMaxLen.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numMaxLen.Name = "numMaxLen";
+            this.numMaxLen.Size = new System.Drawing.Size(60, 20);
+            this.numMaxLen.TabIndex = 1;
+            this.numMaxLen.Value = new decimal(new int[] { 128, 0, 0, 0 });
+            this.numMaxLen.ValueChanged += new System.EventHandler(this.numMaxLen_ValueChanged);
+            // 
+            // chkNoLimit
+            // 
+            this.chkNoLimit.Location = new System.Drawing.Point(260, 22);
+            this.chkNoLimit.Name = "chkNoLimit";
+            this.chkNoLimit.Size = new System.Drawing.Size(300, 20);
+            this.chkNoLimit.TabIndex = 2;
+            this.chkNoLimit.Text = "Pas de limite de taille";
+            this.chkNoLimit.CheckedChanged += new System.EventHandler(this.chkNoLimit_CheckedChanged);
+            // 
+            // chknbcolor
+            // 
+            this.chknbcolor.Location = new System.Drawing.Point(10, 52);
+            this.chknbcolor.Name = "chknbcolor";
+            this.chknbcolor.Size = new System.Drawing.Size(240, 20);
+            this.chknbcolor.TabIndex = 3;
+            this.chknbcolor.Text = "Limiter le nombre de couleurs";
+            this.chknbcolor.CheckedChanged += new System.EventHandler(this.chknbcolor_CheckedChanged);
+            // 
+            // label22
+            // 
+            this.label22.Location = new System.Drawing.Point(260, 54);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(180, 16);
+            this.label22.TabIndex = 4;
+            this.label22.Text = "Nombre de couleurs maxi:";
+            // 
+            // numNbColor
+            // 
+            this.numNbColor.Enabled = false;
+            this.numNbColor.Location = new System.Drawing.Point(450, 52);
+            this.numNbColor.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numNbColor.Name = "numNbColor";
+            this.numNbColor.Size = new System.Drawing.Size(60, 20);
+            this.numNbColor.TabIndex = 5;
+            this.numNbColor.Value = new decimal(new int[] { 10, 0, 0, 0 });
+            this.numNbColor.ValueChanged += new System.EventHandler(this.numNbColor_ValueChanged);
+            // 
+            // label23
+            // 
+            this.label23.Location = new System.Drawing.Point(10, 82);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(240, 16);
+            this.label23.TabIndex = 6;
+            this.label23.Text = "Nombre de couleurs actuel";
+            // 
+            // lblLastNbColor
+            // 
+            this.lblLastNbColor.Location = new System.Drawing.Point(260, 82);
+            this.lblLastNbColor.Name = "lblLastNbColor";
+            this.lblLastNbColor.Size = new System.Drawing.Size(60, 16);
+            this.lblLastNbColor.TabIndex = 7;
             // label7
             // 
             this.label7.Location = new System.Drawing.Point(12, 366);
@@ -274,6 +486,26 @@ namespace MSN_Couleur
         private System.Windows.Forms.Label lblLoadPredefinit;
         private System.Windows.Forms.GroupBox groupBox4;
         private MSN_Couleur.Graphic.CtrlRichTextList lstPredefinit;
+        private System.Windows.Forms.TabPage tabDegrade;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label label1;
+        private MSN_Couleur.CtrlSelectColorAdv colDegradeTexte1;
+        private System.Windows.Forms.Label label2;
+        private MSN_Couleur.CtrlSelectColorAdv colDegradeTexte2;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.Label label4;
+        private MSN_Couleur.CtrlSelectColorAdv colDegradeFond1;
+        private System.Windows.Forms.Label label3;
+        private MSN_Couleur.CtrlSelectColorAdv colDegradeFond2;
+        private System.Windows.Forms.GroupBox GrpOptAvance;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.NumericUpDown numMaxLen;
+        private System.Windows.Forms.CheckBox chkNoLimit;
+        private System.Windows.Forms.CheckBox chknbcolor;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.NumericUpDown numNbColor;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label lblLastNbColor;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.RichTextBox richTxtPreview;
         private System.Windows.Forms.Label label6;

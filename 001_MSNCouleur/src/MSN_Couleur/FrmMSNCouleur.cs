@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Lantelix.Translation;
 
@@ -16,6 +17,7 @@ namespace MSN_Couleur
         /// </summary>
         AllFactory factories = new AllFactory();
         SF_Prédéfinit sfPredefinit = new SF_Prédéfinit();
+        SF_Dégradé sfDegrade = new SF_Dégradé();
 
         IColorCodeGen codegen = CCG_MSN.Inst;
         FormattedText result = new FormattedText();
@@ -28,6 +30,7 @@ namespace MSN_Couleur
         {
             InitializeComponent();
             tabPredefinit.Tag = sfPredefinit;
+            tabDegrade.Tag = sfDegrade;
             foreach (TabPage tab in tabControl1.TabPages)
             {
                 IStyleFactory sf = (IStyleFactory)tab.Tag;
@@ -113,6 +116,8 @@ namespace MSN_Couleur
 
         private void factory_OnModify(IStyleFactory sender, FormattedText text)
         {
+            if (sender == sfDegrade)
+                lblLastNbColor.Text = sfDegrade.LastNbColor.ToString();
             ShowResult(text);
         }
 
@@ -188,6 +193,38 @@ namespace MSN_Couleur
                 return;
             int index = lstPredefinit.SelectedIndex;
             sfPredefinit.CurrentFormatter = index >= 0 ? predefinits[index] : null;
+        }
+
+        #endregion
+
+        #region Onglet Dégradé
+
+        private void colDegrade_SelectColor(CtrlSelectColorAdv sender, int Index, Color Color)
+        {
+            sfDegrade.Color1 = new StyledText(colDegradeTexte1.SelectedColorIndex, colDegradeFond1.SelectedColorIndex);
+            sfDegrade.Color2 = new StyledText(colDegradeTexte2.SelectedColorIndex, colDegradeFond2.SelectedColorIndex);
+        }
+
+        private void numMaxLen_ValueChanged(object sender, EventArgs e)
+        {
+            sfDegrade.MaxLen = (int)numMaxLen.Value;
+        }
+
+        private void chkNoLimit_CheckedChanged(object sender, EventArgs e)
+        {
+            numMaxLen.Enabled = !chkNoLimit.Checked;
+            sfDegrade.EnableNoMaxLen = chkNoLimit.Checked;
+        }
+
+        private void chknbcolor_CheckedChanged(object sender, EventArgs e)
+        {
+            numNbColor.Enabled = chknbcolor.Checked;
+            sfDegrade.EnableNbColor = chknbcolor.Checked;
+        }
+
+        private void numNbColor_ValueChanged(object sender, EventArgs e)
+        {
+            sfDegrade.NbColor = (int)numNbColor.Value;
         }
 
         #endregion
