@@ -41,6 +41,21 @@ namespace MSN_Couleur
             this.lblLoadPredefinit = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.lstPredefinit = new MSN_Couleur.Graphic.CtrlRichTextList();
+            this.tabMulti = new System.Windows.Forms.TabPage();
+            this.label30 = new System.Windows.Forms.Label();
+            this.cboPalette = new System.Windows.Forms.ComboBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.cboOrdre = new System.Windows.Forms.ComboBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.cboAlternColor = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.colMultiFond = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label29 = new System.Windows.Forms.Label();
+            this.lstMultiColor = new System.Windows.Forms.ListBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.colMultiAdd = new MSN_Couleur.CtrlSelectColorAdv();
+            this.butMultiAdd = new System.Windows.Forms.Button();
+            this.butMultiRemove = new System.Windows.Forms.Button();
             this.tabDegrade = new System.Windows.Forms.TabPage();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -111,6 +126,7 @@ namespace MSN_Couleur
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPredefinit);
+            this.tabControl1.Controls.Add(this.tabMulti);
             this.tabControl1.Controls.Add(this.tabDegrade);
             this.tabControl1.Location = new System.Drawing.Point(12, 60);
             this.tabControl1.Name = "tabControl1";
@@ -178,6 +194,149 @@ namespace MSN_Couleur
             this.lstPredefinit.SelectionChanged += new System.EventHandler(this.lstPredefinit_SelectionChanged);
             // 
             // 
+            // 
+            // tabMulti
+            // 
+            this.tabMulti.Controls.Add(this.label30);
+            this.tabMulti.Controls.Add(this.cboPalette);
+            this.tabMulti.Controls.Add(this.label31);
+            this.tabMulti.Controls.Add(this.cboOrdre);
+            this.tabMulti.Controls.Add(this.label25);
+            this.tabMulti.Controls.Add(this.cboAlternColor);
+            this.tabMulti.Controls.Add(this.label28);
+            this.tabMulti.Controls.Add(this.colMultiFond);
+            this.tabMulti.Controls.Add(this.label29);
+            this.tabMulti.Controls.Add(this.lstMultiColor);
+            this.tabMulti.Controls.Add(this.label26);
+            this.tabMulti.Controls.Add(this.colMultiAdd);
+            this.tabMulti.Controls.Add(this.butMultiAdd);
+            this.tabMulti.Controls.Add(this.butMultiRemove);
+            this.tabMulti.Location = new System.Drawing.Point(4, 22);
+            this.tabMulti.Name = "tabMulti";
+            this.tabMulti.Padding = new System.Windows.Forms.Padding(3);
+            this.tabMulti.Size = new System.Drawing.Size(608, 274);
+            this.tabMulti.TabIndex = 2;
+            this.tabMulti.Text = "Multicolore";
+            this.tabMulti.UseVisualStyleBackColor = true;
+            // 
+            // label30
+            // 
+            this.label30.Location = new System.Drawing.Point(6, 9);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(120, 16);
+            this.label30.TabIndex = 0;
+            this.label30.Text = "Palette";
+            // 
+            // cboPalette
+            // 
+            this.cboPalette.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPalette.Location = new System.Drawing.Point(130, 6);
+            this.cboPalette.Name = "cboPalette";
+            this.cboPalette.Size = new System.Drawing.Size(180, 21);
+            this.cboPalette.TabIndex = 1;
+            this.cboPalette.SelectedIndexChanged += new System.EventHandler(this.cboPalette_SelectedIndexChanged);
+            // 
+            // label31
+            // 
+            this.label31.Location = new System.Drawing.Point(6, 37);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(120, 16);
+            this.label31.TabIndex = 2;
+            this.label31.Text = "Ordre";
+            // 
+            // cboOrdre
+            // 
+            this.cboOrdre.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboOrdre.Location = new System.Drawing.Point(130, 34);
+            this.cboOrdre.Name = "cboOrdre";
+            this.cboOrdre.Size = new System.Drawing.Size(180, 21);
+            this.cboOrdre.TabIndex = 3;
+            this.cboOrdre.SelectedIndexChanged += new System.EventHandler(this.cboOrdre_SelectedIndexChanged);
+            // 
+            // label25
+            // 
+            this.label25.Location = new System.Drawing.Point(6, 65);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(120, 16);
+            this.label25.TabIndex = 4;
+            this.label25.Text = "Alternance";
+            // 
+            // cboAlternColor
+            // 
+            this.cboAlternColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboAlternColor.Location = new System.Drawing.Point(130, 62);
+            this.cboAlternColor.Name = "cboAlternColor";
+            this.cboAlternColor.Size = new System.Drawing.Size(180, 21);
+            this.cboAlternColor.TabIndex = 5;
+            this.cboAlternColor.SelectedIndexChanged += new System.EventHandler(this.cboAlternColor_SelectedIndexChanged);
+            // 
+            // label28
+            // 
+            this.label28.Location = new System.Drawing.Point(6, 95);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(120, 16);
+            this.label28.TabIndex = 6;
+            this.label28.Text = "Couleur du fond:";
+            // 
+            // colMultiFond
+            // 
+            this.colMultiFond.Location = new System.Drawing.Point(130, 90);
+            this.colMultiFond.Name = "colMultiFond";
+            this.colMultiFond.Size = new System.Drawing.Size(40, 24);
+            this.colMultiFond.TabIndex = 7;
+            this.colMultiFond.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.colMultiFond_SelectColor);
+            // 
+            // label29
+            // 
+            this.label29.Location = new System.Drawing.Point(330, 9);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(268, 16);
+            this.label29.TabIndex = 8;
+            this.label29.Text = "Liste des couleurs";
+            // 
+            // lstMultiColor
+            // 
+            this.lstMultiColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.lstMultiColor.IntegralHeight = false;
+            this.lstMultiColor.Location = new System.Drawing.Point(330, 28);
+            this.lstMultiColor.Name = "lstMultiColor";
+            this.lstMultiColor.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+            this.lstMultiColor.Size = new System.Drawing.Size(268, 170);
+            this.lstMultiColor.TabIndex = 9;
+            this.lstMultiColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.lstMultiColor_DrawItem);
+            // 
+            // label26
+            // 
+            this.label26.Location = new System.Drawing.Point(330, 209);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(124, 16);
+            this.label26.TabIndex = 10;
+            this.label26.Text = "Ajouter une couleur";
+            // 
+            // colMultiAdd
+            // 
+            this.colMultiAdd.Location = new System.Drawing.Point(460, 204);
+            this.colMultiAdd.Name = "colMultiAdd";
+            this.colMultiAdd.Size = new System.Drawing.Size(40, 24);
+            this.colMultiAdd.TabIndex = 11;
+            // 
+            // butMultiAdd
+            // 
+            this.butMultiAdd.Location = new System.Drawing.Point(508, 204);
+            this.butMultiAdd.Name = "butMultiAdd";
+            this.butMultiAdd.Size = new System.Drawing.Size(90, 24);
+            this.butMultiAdd.TabIndex = 12;
+            this.butMultiAdd.Text = "Ajouter";
+            this.butMultiAdd.Click += new System.EventHandler(this.butMultiAdd_Click);
+            // 
+            // butMultiRemove
+            // 
+            this.butMultiRemove.Location = new System.Drawing.Point(330, 236);
+            this.butMultiRemove.Name = "butMultiRemove";
+            this.butMultiRemove.Size = new System.Drawing.Size(268, 24);
+            this.butMultiRemove.TabIndex = 13;
+            this.butMultiRemove.Text = "Supprimer";
+            this.butMultiRemove.Click += new System.EventHandler(this.butMultiRemove_Click);
             // tabDegrade
             // 
             this.tabDegrade.Controls.Add(this.groupBox1);
@@ -486,6 +645,21 @@ namespace MSN_Couleur
         private System.Windows.Forms.Label lblLoadPredefinit;
         private System.Windows.Forms.GroupBox groupBox4;
         private MSN_Couleur.Graphic.CtrlRichTextList lstPredefinit;
+        private System.Windows.Forms.TabPage tabMulti;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.ComboBox cboPalette;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.ComboBox cboOrdre;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.ComboBox cboAlternColor;
+        private System.Windows.Forms.Label label28;
+        private MSN_Couleur.CtrlSelectColorAdv colMultiFond;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.ListBox lstMultiColor;
+        private System.Windows.Forms.Label label26;
+        private MSN_Couleur.CtrlSelectColorAdv colMultiAdd;
+        private System.Windows.Forms.Button butMultiAdd;
+        private System.Windows.Forms.Button butMultiRemove;
         private System.Windows.Forms.TabPage tabDegrade;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label1;

@@ -17,6 +17,7 @@ namespace MSN_Couleur
         /// </summary>
         AllFactory factories = new AllFactory();
         SF_Prédéfinit sfPredefinit = new SF_Prédéfinit();
+        SFMultiColor sfMulti = new SFMultiColor();
         SF_Dégradé sfDegrade = new SF_Dégradé();
 
         IColorCodeGen codegen = CCG_MSN.Inst;
@@ -30,6 +31,7 @@ namespace MSN_Couleur
         {
             InitializeComponent();
             tabPredefinit.Tag = sfPredefinit;
+            tabMulti.Tag = sfMulti;
             tabDegrade.Tag = sfDegrade;
             foreach (TabPage tab in tabControl1.TabPages)
             {
@@ -63,6 +65,16 @@ namespace MSN_Couleur
             AutoStyle styles = AutoStyle.Instance;
             foreach (Theme theme in ThemeList.GlobalList)
                 cboTheme.Items.Add(theme);
+
+            foreach (PaletteCouleur palette in PaletteCouleurDispo.ListPaletteDispo)
+                cboPalette.Items.Add(palette);
+            foreach (ColorOrder ordre in ColorOrder.ColorOrderDispo)
+                cboOrdre.Items.Add(ordre);
+            foreach (AlternColor altern in AlternColor.AlternColorDispo)
+                cboAlternColor.Items.Add(altern);
+            cboPalette.SelectedIndex = 0;
+            cboOrdre.SelectedIndex = 0;
+            cboAlternColor.SelectedIndex = 0;
 
             txtPseudo.Text = Trans.GetString("ConfDefNick");
             cboLeet.SelectedIndex = 0;
@@ -193,6 +205,65 @@ namespace MSN_Couleur
                 return;
             int index = lstPredefinit.SelectedIndex;
             sfPredefinit.CurrentFormatter = index >= 0 ? predefinits[index] : null;
+        }
+
+        #endregion
+
+        #region Onglet Multicolore
+
+        private void cboPalette_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            PaletteCouleur palette = (PaletteCouleur)cboPalette.SelectedItem;
+            sfMulti.Palette = palette;
+            lstMultiColor.Items.Clear();
+            foreach (ColorIndex color in palette)
+                lstMultiColor.Items.Add(color);
+            // Seule la palette de l'utilisateur se modifie.
+            butMultiAdd.Enabled = butMultiRemove.Enabled = palette is PaletteCouleurPerso;
+        }
+
+        private void cboOrdre_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            sfMulti.Ordre = (ColorOrder)cboOrdre.SelectedItem;
+        }
+
+        private void cboAlternColor_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            sfMulti.Transformer = (AlternColor)cboAlternColor.SelectedItem;
+        }
+
+        private void colMultiFond_SelectColor(CtrlSelectColorAdv sender, int Index, Color Color)
+        {
+            sfMulti.Defaut = new StyledText(ColorIndex.Default, colMultiFond.SelectedColorIndex);
+        }
+
+        private void butMultiAdd_Click(object sender, EventArgs e)
+        {
+            ((PaletteCouleur)cboPalette.SelectedItem).Add(colMultiAdd.SelectedColorIndex);
+            cboPalette_SelectedIndexChanged(sender, e);
+        }
+
+        private void butMultiRemove_Click(object sender, EventArgs e)
+        {
+            PaletteCouleur palette = (PaletteCouleur)cboPalette.SelectedItem;
+            foreach (ColorIndex color in lstMultiColor.SelectedItems)
+                palette.Remove(color);
+            cboPalette_SelectedIndexChanged(sender, e);
+        }
+
+        private void lstMultiColor_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                ColorIndex color = (ColorIndex)lstMultiColor.Items[e.Index];
+                using (Brush brush = new SolidBrush(color.Color))
+                    e.Graphics.FillRectangle(brush, e.Bounds.X + 2, e.Bounds.Y + 1, 30, e.Bounds.Height - 2);
+                string name = color.Index >= 0 ? color.Index.ToString() : ColorTranslator.ToHtml(color.Color);
+                using (Brush brush = new SolidBrush(e.ForeColor))
+                    e.Graphics.DrawString(name, e.Font, brush, e.Bounds.X + 36, e.Bounds.Y);
+            }
+            e.DrawFocusRectangle();
         }
 
         #endregion

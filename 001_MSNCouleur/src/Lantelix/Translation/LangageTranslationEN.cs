@@ -33,6 +33,7 @@ namespace Lantelix.Translation
             base.Add("AltColStrech", "Strech");
 
             base.Add("OrdColInc", "Increasing");
+            base.Add("OrdColDec", "Decreasing");
             base.Add("OrdColRand", "Random");
 
             base.Add("PalColSharp", "Sharp colors");

@@ -25,6 +25,7 @@ namespace Lantelix.Translation
 			Add("AltColWord" ,"Mot");
 			Add("AltColStrech"    ,"Étiré");
 			Add("OrdColInc" ,"Croissant");
+			Add("OrdColDec", "Décroissant");
 			Add("OrdColRand",  "Aléatoire");
 			Add("PalColSharp" ,"Couleurs vives");
 			Add("PalColLight", "Couleurs claires");
