@@ -41,6 +41,39 @@ namespace MSN_Couleur
             this.lblLoadPredefinit = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.lstPredefinit = new MSN_Couleur.Graphic.CtrlRichTextList();
+            this.tabLettre = new System.Windows.Forms.TabPage();
+            this.label24 = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.txtLettres = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.colLettreTexte = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label15 = new System.Windows.Forms.Label();
+            this.colLettreFond = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label27 = new System.Windows.Forms.Label();
+            this.txtLettreAperçu = new System.Windows.Forms.TextBox();
+            this.ButLettreAdd = new System.Windows.Forms.Button();
+            this.label10 = new System.Windows.Forms.Label();
+            this.lstLettres = new System.Windows.Forms.ListBox();
+            this.ButLettreDel = new System.Windows.Forms.Button();
+            this.butLettreReset = new System.Windows.Forms.Button();
+            this.tabManuel = new System.Windows.Forms.TabPage();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtManuelApercu = new System.Windows.Forms.RichTextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.colManuelTexte = new MSN_Couleur.CtrlSelectColorAdv();
+            this.chkAppliManuelColorTexte = new System.Windows.Forms.CheckBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.colManuelFond = new MSN_Couleur.CtrlSelectColorAdv();
+            this.chkAppliManuelColorFond = new System.Windows.Forms.CheckBox();
+            this.chkAppliManuelStyle = new System.Windows.Forms.CheckBox();
+            this.chkManuelGras = new System.Windows.Forms.CheckBox();
+            this.chkManuelItalic = new System.Windows.Forms.CheckBox();
+            this.chkManuelSouligne = new System.Windows.Forms.CheckBox();
+            this.chkManuelBarre = new System.Windows.Forms.CheckBox();
+            this.butManuelAppliStyle = new System.Windows.Forms.Button();
+            this.butManuelDeleteStyle = new System.Windows.Forms.Button();
             this.tabMulti = new System.Windows.Forms.TabPage();
             this.label30 = new System.Windows.Forms.Label();
             this.cboPalette = new System.Windows.Forms.ComboBox();
@@ -126,8 +159,10 @@ namespace MSN_Couleur
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPredefinit);
+            this.tabControl1.Controls.Add(this.tabLettre);
             this.tabControl1.Controls.Add(this.tabMulti);
             this.tabControl1.Controls.Add(this.tabDegrade);
+            this.tabControl1.Controls.Add(this.tabManuel);
             this.tabControl1.Location = new System.Drawing.Point(12, 60);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
@@ -195,6 +230,326 @@ namespace MSN_Couleur
             // 
             // 
             // 
+            // 
+            // tabLettre
+            // 
+            this.tabLettre.Controls.Add(this.label24);
+            this.tabLettre.Controls.Add(this.groupBox3);
+            this.tabLettre.Controls.Add(this.label10);
+            this.tabLettre.Controls.Add(this.lstLettres);
+            this.tabLettre.Controls.Add(this.ButLettreDel);
+            this.tabLettre.Controls.Add(this.butLettreReset);
+            this.tabLettre.Location = new System.Drawing.Point(4, 22);
+            this.tabLettre.Name = "tabLettre";
+            this.tabLettre.Padding = new System.Windows.Forms.Padding(3);
+            this.tabLettre.Size = new System.Drawing.Size(608, 274);
+            this.tabLettre.TabIndex = 1;
+            this.tabLettre.Text = "Lettre";
+            this.tabLettre.UseVisualStyleBackColor = true;
+            // 
+            // label24
+            // 
+            this.label24.Location = new System.Drawing.Point(6, 6);
+            this.label24.Name = "label24";
+            this.label24.Size = new System.Drawing.Size(596, 30);
+            this.label24.TabIndex = 0;
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.label12);
+            this.groupBox3.Controls.Add(this.txtLettres);
+            this.groupBox3.Controls.Add(this.label14);
+            this.groupBox3.Controls.Add(this.colLettreTexte);
+            this.groupBox3.Controls.Add(this.label15);
+            this.groupBox3.Controls.Add(this.colLettreFond);
+            this.groupBox3.Controls.Add(this.label27);
+            this.groupBox3.Controls.Add(this.txtLettreAperçu);
+            this.groupBox3.Controls.Add(this.ButLettreAdd);
+            this.groupBox3.Location = new System.Drawing.Point(6, 40);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(290, 228);
+            this.groupBox3.TabIndex = 1;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Ajouter un style au groupe de lettres";
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(10, 20);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(270, 16);
+            this.label12.TabIndex = 0;
+            this.label12.Text = "Lettres à colorer :";
+            // 
+            // txtLettres
+            // 
+            this.txtLettres.Location = new System.Drawing.Point(10, 38);
+            this.txtLettres.Name = "txtLettres";
+            this.txtLettres.Size = new System.Drawing.Size(270, 20);
+            this.txtLettres.TabIndex = 1;
+            // 
+            // label14
+            // 
+            this.label14.Location = new System.Drawing.Point(10, 72);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(134, 16);
+            this.label14.TabIndex = 2;
+            this.label14.Text = "Couleur du texte :";
+            // 
+            // colLettreTexte
+            // 
+            this.colLettreTexte.Location = new System.Drawing.Point(150, 68);
+            this.colLettreTexte.Name = "colLettreTexte";
+            this.colLettreTexte.Size = new System.Drawing.Size(40, 24);
+            this.colLettreTexte.TabIndex = 3;
+            this.colLettreTexte.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.colLettre_SelectColor);
+            // 
+            // label15
+            // 
+            this.label15.Location = new System.Drawing.Point(10, 102);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(134, 16);
+            this.label15.TabIndex = 4;
+            this.label15.Text = "Couleur du fond :";
+            // 
+            // colLettreFond
+            // 
+            this.colLettreFond.Location = new System.Drawing.Point(150, 98);
+            this.colLettreFond.Name = "colLettreFond";
+            this.colLettreFond.Size = new System.Drawing.Size(40, 24);
+            this.colLettreFond.TabIndex = 5;
+            this.colLettreFond.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.colLettre_SelectColor);
+            // 
+            // label27
+            // 
+            this.label27.Location = new System.Drawing.Point(10, 134);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(134, 16);
+            this.label27.TabIndex = 6;
+            this.label27.Text = "Aperçu :";
+            // 
+            // txtLettreAperçu
+            // 
+            this.txtLettreAperçu.BackColor = System.Drawing.Color.White;
+            this.txtLettreAperçu.Location = new System.Drawing.Point(150, 130);
+            this.txtLettreAperçu.Name = "txtLettreAperçu";
+            this.txtLettreAperçu.ReadOnly = true;
+            this.txtLettreAperçu.Size = new System.Drawing.Size(130, 20);
+            this.txtLettreAperçu.TabIndex = 7;
+            this.txtLettreAperçu.Text = "Aperçu";
+            // 
+            // ButLettreAdd
+            // 
+            this.ButLettreAdd.Location = new System.Drawing.Point(10, 190);
+            this.ButLettreAdd.Name = "ButLettreAdd";
+            this.ButLettreAdd.Size = new System.Drawing.Size(270, 26);
+            this.ButLettreAdd.TabIndex = 8;
+            this.ButLettreAdd.Text = "Ajouter";
+            this.ButLettreAdd.Click += new System.EventHandler(this.ButLettreAdd_Click);
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(312, 44);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(290, 16);
+            this.label10.TabIndex = 2;
+            this.label10.Text = "Liste des couleurs par lettres :";
+            // 
+            // lstLettres
+            // 
+            this.lstLettres.IntegralHeight = false;
+            this.lstLettres.Location = new System.Drawing.Point(312, 62);
+            this.lstLettres.Name = "lstLettres";
+            this.lstLettres.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+            this.lstLettres.Size = new System.Drawing.Size(290, 170);
+            this.lstLettres.TabIndex = 3;
+            this.lstLettres.SelectedIndexChanged += new System.EventHandler(this.lstLettres_SelectedIndexChanged);
+            // 
+            // ButLettreDel
+            // 
+            this.ButLettreDel.Location = new System.Drawing.Point(312, 240);
+            this.ButLettreDel.Name = "ButLettreDel";
+            this.ButLettreDel.Size = new System.Drawing.Size(142, 26);
+            this.ButLettreDel.TabIndex = 4;
+            this.ButLettreDel.Text = "Supprimer";
+            this.ButLettreDel.Click += new System.EventHandler(this.ButLettreDel_Click);
+            // 
+            // butLettreReset
+            // 
+            this.butLettreReset.Location = new System.Drawing.Point(460, 240);
+            this.butLettreReset.Name = "butLettreReset";
+            this.butLettreReset.Size = new System.Drawing.Size(142, 26);
+            this.butLettreReset.TabIndex = 5;
+            this.butLettreReset.Text = "Supprimer le style";
+            this.butLettreReset.Click += new System.EventHandler(this.butLettreReset_Click);
+            // 
+            // tabManuel
+            // 
+            this.tabManuel.Controls.Add(this.label13);
+            this.tabManuel.Controls.Add(this.label11);
+            this.tabManuel.Controls.Add(this.txtManuelApercu);
+            this.tabManuel.Controls.Add(this.label17);
+            this.tabManuel.Controls.Add(this.colManuelTexte);
+            this.tabManuel.Controls.Add(this.chkAppliManuelColorTexte);
+            this.tabManuel.Controls.Add(this.label16);
+            this.tabManuel.Controls.Add(this.colManuelFond);
+            this.tabManuel.Controls.Add(this.chkAppliManuelColorFond);
+            this.tabManuel.Controls.Add(this.chkAppliManuelStyle);
+            this.tabManuel.Controls.Add(this.chkManuelGras);
+            this.tabManuel.Controls.Add(this.chkManuelItalic);
+            this.tabManuel.Controls.Add(this.chkManuelSouligne);
+            this.tabManuel.Controls.Add(this.chkManuelBarre);
+            this.tabManuel.Controls.Add(this.butManuelAppliStyle);
+            this.tabManuel.Controls.Add(this.butManuelDeleteStyle);
+            this.tabManuel.Location = new System.Drawing.Point(4, 22);
+            this.tabManuel.Name = "tabManuel";
+            this.tabManuel.Padding = new System.Windows.Forms.Padding(3);
+            this.tabManuel.Size = new System.Drawing.Size(608, 274);
+            this.tabManuel.TabIndex = 5;
+            this.tabManuel.Text = "Manuel";
+            this.tabManuel.UseVisualStyleBackColor = true;
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(6, 6);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(596, 30);
+            this.label13.TabIndex = 0;
+            // 
+            // label11
+            // 
+            this.label11.Location = new System.Drawing.Point(6, 38);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(596, 30);
+            this.label11.TabIndex = 1;
+            // 
+            // txtManuelApercu
+            // 
+            this.txtManuelApercu.BackColor = System.Drawing.Color.White;
+            this.txtManuelApercu.HideSelection = false;
+            this.txtManuelApercu.Location = new System.Drawing.Point(6, 70);
+            this.txtManuelApercu.Name = "txtManuelApercu";
+            this.txtManuelApercu.ReadOnly = true;
+            this.txtManuelApercu.Size = new System.Drawing.Size(596, 50);
+            this.txtManuelApercu.TabIndex = 2;
+            this.txtManuelApercu.Text = "";
+            // 
+            // label17
+            // 
+            this.label17.Location = new System.Drawing.Point(6, 134);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(120, 16);
+            this.label17.TabIndex = 3;
+            this.label17.Text = "Couleur du texte :";
+            // 
+            // colManuelTexte
+            // 
+            this.colManuelTexte.Location = new System.Drawing.Point(130, 130);
+            this.colManuelTexte.Name = "colManuelTexte";
+            this.colManuelTexte.Size = new System.Drawing.Size(40, 24);
+            this.colManuelTexte.TabIndex = 4;
+            // 
+            // chkAppliManuelColorTexte
+            // 
+            this.chkAppliManuelColorTexte.Checked = true;
+            this.chkAppliManuelColorTexte.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkAppliManuelColorTexte.Location = new System.Drawing.Point(186, 132);
+            this.chkAppliManuelColorTexte.Name = "chkAppliManuelColorTexte";
+            this.chkAppliManuelColorTexte.Size = new System.Drawing.Size(200, 20);
+            this.chkAppliManuelColorTexte.TabIndex = 5;
+            this.chkAppliManuelColorTexte.Text = "Appliquer la couleur";
+            // 
+            // label16
+            // 
+            this.label16.Location = new System.Drawing.Point(6, 164);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(120, 16);
+            this.label16.TabIndex = 6;
+            this.label16.Text = "Couleur du fond :";
+            // 
+            // colManuelFond
+            // 
+            this.colManuelFond.Location = new System.Drawing.Point(130, 160);
+            this.colManuelFond.Name = "colManuelFond";
+            this.colManuelFond.Size = new System.Drawing.Size(40, 24);
+            this.colManuelFond.TabIndex = 7;
+            // 
+            // chkAppliManuelColorFond
+            // 
+            this.chkAppliManuelColorFond.Location = new System.Drawing.Point(186, 162);
+            this.chkAppliManuelColorFond.Name = "chkAppliManuelColorFond";
+            this.chkAppliManuelColorFond.Size = new System.Drawing.Size(200, 20);
+            this.chkAppliManuelColorFond.TabIndex = 8;
+            this.chkAppliManuelColorFond.Text = "Appliquer la couleur";
+            // 
+            // chkAppliManuelStyle
+            // 
+            this.chkAppliManuelStyle.Location = new System.Drawing.Point(6, 194);
+            this.chkAppliManuelStyle.Name = "chkAppliManuelStyle";
+            this.chkAppliManuelStyle.Size = new System.Drawing.Size(174, 20);
+            this.chkAppliManuelStyle.TabIndex = 9;
+            this.chkAppliManuelStyle.Text = "Appliquer le style";
+            // 
+            // chkManuelGras
+            // 
+            this.chkManuelGras.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkManuelGras.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.chkManuelGras.Location = new System.Drawing.Point(186, 192);
+            this.chkManuelGras.Name = "chkManuelGras";
+            this.chkManuelGras.Size = new System.Drawing.Size(26, 24);
+            this.chkManuelGras.TabIndex = 10;
+            this.chkManuelGras.Text = "G";
+            this.chkManuelGras.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // chkManuelItalic
+            // 
+            this.chkManuelItalic.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkManuelItalic.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic);
+            this.chkManuelItalic.Location = new System.Drawing.Point(216, 192);
+            this.chkManuelItalic.Name = "chkManuelItalic";
+            this.chkManuelItalic.Size = new System.Drawing.Size(26, 24);
+            this.chkManuelItalic.TabIndex = 11;
+            this.chkManuelItalic.Text = "I";
+            this.chkManuelItalic.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // chkManuelSouligne
+            // 
+            this.chkManuelSouligne.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkManuelSouligne.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline);
+            this.chkManuelSouligne.Location = new System.Drawing.Point(246, 192);
+            this.chkManuelSouligne.Name = "chkManuelSouligne";
+            this.chkManuelSouligne.Size = new System.Drawing.Size(26, 24);
+            this.chkManuelSouligne.TabIndex = 12;
+            this.chkManuelSouligne.Text = "S";
+            this.chkManuelSouligne.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // chkManuelBarre
+            // 
+            this.chkManuelBarre.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkManuelBarre.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Strikeout);
+            this.chkManuelBarre.Location = new System.Drawing.Point(276, 192);
+            this.chkManuelBarre.Name = "chkManuelBarre";
+            this.chkManuelBarre.Size = new System.Drawing.Size(26, 24);
+            this.chkManuelBarre.TabIndex = 13;
+            this.chkManuelBarre.Text = "B";
+            this.chkManuelBarre.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // butManuelAppliStyle
+            // 
+            this.butManuelAppliStyle.Location = new System.Drawing.Point(6, 232);
+            this.butManuelAppliStyle.Name = "butManuelAppliStyle";
+            this.butManuelAppliStyle.Size = new System.Drawing.Size(200, 28);
+            this.butManuelAppliStyle.TabIndex = 14;
+            this.butManuelAppliStyle.Text = "Appliquer le style";
+            this.butManuelAppliStyle.Click += new System.EventHandler(this.butManuelAppliStyle_Click);
+            // 
+            // butManuelDeleteStyle
+            // 
+            this.butManuelDeleteStyle.Location = new System.Drawing.Point(216, 232);
+            this.butManuelDeleteStyle.Name = "butManuelDeleteStyle";
+            this.butManuelDeleteStyle.Size = new System.Drawing.Size(200, 28);
+            this.butManuelDeleteStyle.TabIndex = 15;
+            this.butManuelDeleteStyle.Text = "Supprimer le style";
+            this.butManuelDeleteStyle.Click += new System.EventHandler(this.butManuelDeleteStyle_Click);
             // tabMulti
             // 
             this.tabMulti.Controls.Add(this.label30);
@@ -645,6 +1000,39 @@ namespace MSN_Couleur
         private System.Windows.Forms.Label lblLoadPredefinit;
         private System.Windows.Forms.GroupBox groupBox4;
         private MSN_Couleur.Graphic.CtrlRichTextList lstPredefinit;
+        private System.Windows.Forms.TabPage tabLettre;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.TextBox txtLettres;
+        private System.Windows.Forms.Label label14;
+        private MSN_Couleur.CtrlSelectColorAdv colLettreTexte;
+        private System.Windows.Forms.Label label15;
+        private MSN_Couleur.CtrlSelectColorAdv colLettreFond;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.TextBox txtLettreAperçu;
+        private System.Windows.Forms.Button ButLettreAdd;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.ListBox lstLettres;
+        private System.Windows.Forms.Button ButLettreDel;
+        private System.Windows.Forms.Button butLettreReset;
+        private System.Windows.Forms.TabPage tabManuel;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.RichTextBox txtManuelApercu;
+        private System.Windows.Forms.Label label17;
+        private MSN_Couleur.CtrlSelectColorAdv colManuelTexte;
+        private System.Windows.Forms.CheckBox chkAppliManuelColorTexte;
+        private System.Windows.Forms.Label label16;
+        private MSN_Couleur.CtrlSelectColorAdv colManuelFond;
+        private System.Windows.Forms.CheckBox chkAppliManuelColorFond;
+        private System.Windows.Forms.CheckBox chkAppliManuelStyle;
+        private System.Windows.Forms.CheckBox chkManuelGras;
+        private System.Windows.Forms.CheckBox chkManuelItalic;
+        private System.Windows.Forms.CheckBox chkManuelSouligne;
+        private System.Windows.Forms.CheckBox chkManuelBarre;
+        private System.Windows.Forms.Button butManuelAppliStyle;
+        private System.Windows.Forms.Button butManuelDeleteStyle;
         private System.Windows.Forms.TabPage tabMulti;
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.ComboBox cboPalette;

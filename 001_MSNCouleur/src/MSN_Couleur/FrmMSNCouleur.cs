@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Lantelix.Translation;
@@ -17,8 +18,10 @@ namespace MSN_Couleur
         /// </summary>
         AllFactory factories = new AllFactory();
         SF_Prédéfinit sfPredefinit = new SF_Prédéfinit();
+        SF_LetterColor sfLettre = new SF_LetterColor();
         SFMultiColor sfMulti = new SFMultiColor();
         SF_Dégradé sfDegrade = new SF_Dégradé();
+        SF_ManualColor sfManuel = new SF_ManualColor();
 
         IColorCodeGen codegen = CCG_MSN.Inst;
         FormattedText result = new FormattedText();
@@ -31,8 +34,10 @@ namespace MSN_Couleur
         {
             InitializeComponent();
             tabPredefinit.Tag = sfPredefinit;
+            tabLettre.Tag = sfLettre;
             tabMulti.Tag = sfMulti;
             tabDegrade.Tag = sfDegrade;
+            tabManuel.Tag = sfManuel;
             foreach (TabPage tab in tabControl1.TabPages)
             {
                 IStyleFactory sf = (IStyleFactory)tab.Tag;
@@ -123,13 +128,19 @@ namespace MSN_Couleur
             factories.Enabled = false;
             IStyleFactory sf = (IStyleFactory)tabControl1.SelectedTab.Tag;
             sf.Enabled = true;
-            sf.Update();
+            // Le mode manuel part du résultat de l'onglet quitté.
+            if (sf == sfManuel)
+                sfManuel.setFormatted(new FormattedText(result));
+            else
+                sf.Update();
         }
 
         private void factory_OnModify(IStyleFactory sender, FormattedText text)
         {
             if (sender == sfDegrade)
                 lblLastNbColor.Text = sfDegrade.LastNbColor.ToString();
+            if (sender == sfManuel)
+                txtManuelApercu.Rtf = CCG_RTF.Inst.Convert(text);
             ShowResult(text);
         }
 
@@ -205,6 +216,60 @@ namespace MSN_Couleur
                 return;
             int index = lstPredefinit.SelectedIndex;
             sfPredefinit.CurrentFormatter = index >= 0 ? predefinits[index] : null;
+        }
+
+        #endregion
+
+        #region Onglet Lettre
+
+        private StyledText LettreStyle()
+        {
+            return new StyledText(colLettreTexte.SelectedColorIndex, colLettreFond.SelectedColorIndex);
+        }
+
+        private void ShowLettreStyle(StyledText style)
+        {
+            txtLettreAperçu.ForeColor = style.Front.isDefault ? SystemColors.WindowText : style.Front.Color;
+            txtLettreAperçu.BackColor = style.Back.isDefault ? SystemColors.Window : style.Back.Color;
+        }
+
+        private void colLettre_SelectColor(CtrlSelectColorAdv sender, int Index, Color Color)
+        {
+            ShowLettreStyle(LettreStyle());
+        }
+
+        private void lstLettres_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lstLettres.SelectedItem != null)
+                ShowLettreStyle(((LettersStyle)lstLettres.SelectedItem).Style);
+        }
+
+        /// <summary>
+        /// La liste est donnée de nouveau à la fabrique : un ajout seul ne recalcule pas.
+        /// </summary>
+        private void ButLettreAdd_Click(object sender, EventArgs e)
+        {
+            LettersStyle letters = new LettersStyle(txtLettres.Text, LettreStyle());
+            lstLettres.Items.Add(letters);
+            sfLettre.LetterStyleList.Add(letters);
+            sfLettre.LetterStyleList = sfLettre.LetterStyleList;
+        }
+
+        private void ButLettreDel_Click(object sender, EventArgs e)
+        {
+            foreach (LettersStyle letters in new List<object>(lstLettres.SelectedItems.Cast<object>()))
+            {
+                lstLettres.Items.Remove(letters);
+                sfLettre.LetterStyleList.Remove(letters);
+            }
+            sfLettre.LetterStyleList = sfLettre.LetterStyleList;
+        }
+
+        private void butLettreReset_Click(object sender, EventArgs e)
+        {
+            lstLettres.Items.Clear();
+            sfLettre.LetterStyleList.Clear();
+            sfLettre.ResetStyle();
         }
 
         #endregion
@@ -296,6 +361,44 @@ namespace MSN_Couleur
         private void numNbColor_ValueChanged(object sender, EventArgs e)
         {
             sfDegrade.NbColor = (int)numNbColor.Value;
+        }
+
+        #endregion
+
+        #region Onglet Manuel
+
+        /// <summary>
+        /// Position dans le texte stylisé, où un smiley compte pour un, d'une position de l'aperçu,
+        /// où il compte pour ses caractères.
+        /// </summary>
+        private int ManuelPosition(int position)
+        {
+            int units = 0;
+            foreach (CharType c in sfManuel.Formatted)
+            {
+                if (position <= 0)
+                    break;
+                position -= c.Char.Length;
+                units += c.IsSmiley ? 1 : c.Char.Length;
+            }
+            return units;
+        }
+
+        private void butManuelAppliStyle_Click(object sender, EventArgs e)
+        {
+            StyledText format = new StyledText(colManuelTexte.SelectedColorIndex, colManuelFond.SelectedColorIndex);
+            format.Gras = chkManuelGras.Checked;
+            format.Italic = chkManuelItalic.Checked;
+            format.Souligné = chkManuelSouligne.Checked;
+            format.Barré = chkManuelBarre.Checked;
+            int start = ManuelPosition(txtManuelApercu.SelectionStart);
+            int end = ManuelPosition(txtManuelApercu.SelectionStart + txtManuelApercu.SelectionLength);
+            sfManuel.AppliFormat(format, start, end - start, chkAppliManuelColorTexte.Checked, chkAppliManuelColorFond.Checked, chkAppliManuelStyle.Checked);
+        }
+
+        private void butManuelDeleteStyle_Click(object sender, EventArgs e)
+        {
+            sfManuel.AppliFormat(new StyledText(), 0, ManuelPosition(txtManuelApercu.TextLength), true, true, true);
         }
 
         #endregion
