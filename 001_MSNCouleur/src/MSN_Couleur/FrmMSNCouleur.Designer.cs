@@ -41,6 +41,39 @@ namespace MSN_Couleur
             this.lblLoadPredefinit = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.lstPredefinit = new MSN_Couleur.Graphic.CtrlRichTextList();
+            this.tab3D = new System.Windows.Forms.TabPage();
+            this.label49 = new System.Windows.Forms.Label();
+            this.cbo3DColor = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.cbo3DChar = new System.Windows.Forms.ComboBox();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.chk3DUnikStyle = new System.Windows.Forms.CheckBox();
+            this.chk3DUnikFond = new System.Windows.Forms.CheckBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.col3DTexte = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label36 = new System.Windows.Forms.Label();
+            this.col3DFond = new MSN_Couleur.CtrlSelectColorAdv();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.txt3DGauche = new System.Windows.Forms.TextBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.col3DGaucheTexte = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label39 = new System.Windows.Forms.Label();
+            this.col3DGaucheFond = new MSN_Couleur.CtrlSelectColorAdv();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.txt3DMilieu = new System.Windows.Forms.TextBox();
+            this.label46 = new System.Windows.Forms.Label();
+            this.col3DMilieuTexte = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label44 = new System.Windows.Forms.Label();
+            this.col3DMilieuFond = new MSN_Couleur.CtrlSelectColorAdv();
+            this.groupBox7 = new System.Windows.Forms.GroupBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.txt3DDroite = new System.Windows.Forms.TextBox();
+            this.label43 = new System.Windows.Forms.Label();
+            this.col3DDroiteTexte = new MSN_Couleur.CtrlSelectColorAdv();
+            this.label37 = new System.Windows.Forms.Label();
+            this.col3DDroiteFond = new MSN_Couleur.CtrlSelectColorAdv();
             this.tabLettre = new System.Windows.Forms.TabPage();
             this.label24 = new System.Windows.Forms.Label();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -162,6 +195,7 @@ namespace MSN_Couleur
             this.tabControl1.Controls.Add(this.tabLettre);
             this.tabControl1.Controls.Add(this.tabMulti);
             this.tabControl1.Controls.Add(this.tabDegrade);
+            this.tabControl1.Controls.Add(this.tab3D);
             this.tabControl1.Controls.Add(this.tabManuel);
             this.tabControl1.Location = new System.Drawing.Point(12, 60);
             this.tabControl1.Name = "tabControl1";
@@ -227,9 +261,6 @@ namespace MSN_Couleur
             this.lstPredefinit.Name = "lstPredefinit";
             this.lstPredefinit.TabIndex = 0;
             this.lstPredefinit.SelectionChanged += new System.EventHandler(this.lstPredefinit_SelectionChanged);
-            // 
-            // 
-            // 
             // 
             // tabLettre
             // 
@@ -381,6 +412,312 @@ namespace MSN_Couleur
             this.butLettreReset.TabIndex = 5;
             this.butLettreReset.Text = "Supprimer le style";
             this.butLettreReset.Click += new System.EventHandler(this.butLettreReset_Click);
+            // 
+            // tab3D
+            // 
+            this.tab3D.Controls.Add(this.label49);
+            this.tab3D.Controls.Add(this.cbo3DColor);
+            this.tab3D.Controls.Add(this.label5);
+            this.tab3D.Controls.Add(this.cbo3DChar);
+            this.tab3D.Controls.Add(this.groupBox5);
+            this.tab3D.Controls.Add(this.groupBox6);
+            this.tab3D.Controls.Add(this.groupBox8);
+            this.tab3D.Controls.Add(this.groupBox7);
+            this.tab3D.Location = new System.Drawing.Point(4, 22);
+            this.tab3D.Name = "tab3D";
+            this.tab3D.Padding = new System.Windows.Forms.Padding(3);
+            this.tab3D.Size = new System.Drawing.Size(608, 274);
+            this.tab3D.TabIndex = 4;
+            this.tab3D.Text = "3D";
+            this.tab3D.UseVisualStyleBackColor = true;
+            // 
+            // label49
+            // 
+            this.label49.Location = new System.Drawing.Point(6, 9);
+            this.label49.Name = "label49";
+            this.label49.Size = new System.Drawing.Size(100, 16);
+            this.label49.TabIndex = 0;
+            this.label49.Text = "Couleur :";
+            // 
+            // cbo3DColor
+            // 
+            this.cbo3DColor.Location = new System.Drawing.Point(110, 6);
+            this.cbo3DColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbo3DColor.Name = "cbo3DColor";
+            this.cbo3DColor.Size = new System.Drawing.Size(180, 21);
+            this.cbo3DColor.TabIndex = 1;
+            this.cbo3DColor.SelectedIndexChanged += new System.EventHandler(this.cbo3DColor_SelectedIndexChanged);
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(310, 9);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(100, 16);
+            this.label5.TabIndex = 2;
+            this.label5.Text = "Caractères :";
+            // 
+            // cbo3DChar
+            // 
+            this.cbo3DChar.Location = new System.Drawing.Point(414, 6);
+            this.cbo3DChar.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbo3DChar.Name = "cbo3DChar";
+            this.cbo3DChar.Size = new System.Drawing.Size(188, 21);
+            this.cbo3DChar.TabIndex = 3;
+            this.cbo3DChar.SelectedIndexChanged += new System.EventHandler(this.cbo3DChar_SelectedIndexChanged);
+            // 
+            // groupBox5
+            // 
+            this.groupBox5.Controls.Add(this.chk3DUnikStyle);
+            this.groupBox5.Controls.Add(this.chk3DUnikFond);
+            this.groupBox5.Controls.Add(this.label40);
+            this.groupBox5.Controls.Add(this.col3DTexte);
+            this.groupBox5.Controls.Add(this.label36);
+            this.groupBox5.Controls.Add(this.col3DFond);
+            this.groupBox5.Location = new System.Drawing.Point(6, 36);
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.Size = new System.Drawing.Size(596, 56);
+            this.groupBox5.TabIndex = 4;
+            this.groupBox5.Text = "Texte";
+            this.groupBox5.TabStop = false;
+            // 
+            // chk3DUnikStyle
+            // 
+            this.chk3DUnikStyle.Location = new System.Drawing.Point(10, 22);
+            this.chk3DUnikStyle.Name = "chk3DUnikStyle";
+            this.chk3DUnikStyle.Size = new System.Drawing.Size(140, 20);
+            this.chk3DUnikStyle.TabIndex = 0;
+            this.chk3DUnikStyle.Text = "Style unique";
+            this.chk3DUnikStyle.CheckedChanged += new System.EventHandler(this.chk3DUnik_CheckedChanged);
+            // 
+            // chk3DUnikFond
+            // 
+            this.chk3DUnikFond.Location = new System.Drawing.Point(156, 22);
+            this.chk3DUnikFond.Name = "chk3DUnikFond";
+            this.chk3DUnikFond.Size = new System.Drawing.Size(140, 20);
+            this.chk3DUnikFond.TabIndex = 1;
+            this.chk3DUnikFond.Text = "Fond unique";
+            this.chk3DUnikFond.CheckedChanged += new System.EventHandler(this.chk3DUnik_CheckedChanged);
+            // 
+            // label40
+            // 
+            this.label40.Location = new System.Drawing.Point(304, 26);
+            this.label40.Name = "label40";
+            this.label40.Size = new System.Drawing.Size(96, 16);
+            this.label40.TabIndex = 2;
+            this.label40.Text = "Couleur du texte :";
+            // 
+            // col3DTexte
+            // 
+            this.col3DTexte.Location = new System.Drawing.Point(400, 20);
+            this.col3DTexte.Name = "col3DTexte";
+            this.col3DTexte.Size = new System.Drawing.Size(40, 24);
+            this.col3DTexte.TabIndex = 3;
+            this.col3DTexte.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
+            // 
+            // label36
+            // 
+            this.label36.Location = new System.Drawing.Point(450, 26);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(96, 16);
+            this.label36.TabIndex = 4;
+            this.label36.Text = "Couleur du fond :";
+            // 
+            // col3DFond
+            // 
+            this.col3DFond.Location = new System.Drawing.Point(548, 20);
+            this.col3DFond.Name = "col3DFond";
+            this.col3DFond.Size = new System.Drawing.Size(40, 24);
+            this.col3DFond.TabIndex = 5;
+            this.col3DFond.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.label41);
+            this.groupBox6.Controls.Add(this.txt3DGauche);
+            this.groupBox6.Controls.Add(this.label42);
+            this.groupBox6.Controls.Add(this.col3DGaucheTexte);
+            this.groupBox6.Controls.Add(this.label39);
+            this.groupBox6.Controls.Add(this.col3DGaucheFond);
+            this.groupBox6.Location = new System.Drawing.Point(6, 98);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(196, 112);
+            this.groupBox6.TabIndex = 5;
+            this.groupBox6.Text = "Caractère gauche :";
+            this.groupBox6.TabStop = false;
+            // 
+            // label41
+            // 
+            this.label41.Location = new System.Drawing.Point(8, 24);
+            this.label41.Name = "label41";
+            this.label41.Size = new System.Drawing.Size(70, 16);
+            this.label41.TabIndex = 0;
+            this.label41.Text = "Caractère :";
+            // 
+            // txt3DGauche
+            // 
+            this.txt3DGauche.Location = new System.Drawing.Point(84, 20);
+            this.txt3DGauche.Name = "txt3DGauche";
+            this.txt3DGauche.Size = new System.Drawing.Size(50, 20);
+            this.txt3DGauche.TabIndex = 1;
+            this.txt3DGauche.TextChanged += new System.EventHandler(this.txt3D_TextChanged);
+            // 
+            // label42
+            // 
+            this.label42.Location = new System.Drawing.Point(8, 54);
+            this.label42.Name = "label42";
+            this.label42.Size = new System.Drawing.Size(70, 16);
+            this.label42.TabIndex = 2;
+            this.label42.Text = "Couleur :";
+            // 
+            // col3DGaucheTexte
+            // 
+            this.col3DGaucheTexte.Location = new System.Drawing.Point(84, 48);
+            this.col3DGaucheTexte.Name = "col3DGaucheTexte";
+            this.col3DGaucheTexte.Size = new System.Drawing.Size(40, 24);
+            this.col3DGaucheTexte.TabIndex = 3;
+            this.col3DGaucheTexte.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
+            // 
+            // label39
+            // 
+            this.label39.Location = new System.Drawing.Point(8, 84);
+            this.label39.Name = "label39";
+            this.label39.Size = new System.Drawing.Size(70, 16);
+            this.label39.TabIndex = 4;
+            this.label39.Text = "Fond :";
+            // 
+            // col3DGaucheFond
+            // 
+            this.col3DGaucheFond.Location = new System.Drawing.Point(84, 78);
+            this.col3DGaucheFond.Name = "col3DGaucheFond";
+            this.col3DGaucheFond.Size = new System.Drawing.Size(40, 24);
+            this.col3DGaucheFond.TabIndex = 5;
+            this.col3DGaucheFond.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
+            // 
+            // groupBox8
+            // 
+            this.groupBox8.Controls.Add(this.label45);
+            this.groupBox8.Controls.Add(this.txt3DMilieu);
+            this.groupBox8.Controls.Add(this.label46);
+            this.groupBox8.Controls.Add(this.col3DMilieuTexte);
+            this.groupBox8.Controls.Add(this.label44);
+            this.groupBox8.Controls.Add(this.col3DMilieuFond);
+            this.groupBox8.Location = new System.Drawing.Point(206, 98);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Size = new System.Drawing.Size(196, 112);
+            this.groupBox8.TabIndex = 6;
+            this.groupBox8.Text = "Caractère du milieu :";
+            this.groupBox8.TabStop = false;
+            // 
+            // label45
+            // 
+            this.label45.Location = new System.Drawing.Point(8, 24);
+            this.label45.Name = "label45";
+            this.label45.Size = new System.Drawing.Size(70, 16);
+            this.label45.TabIndex = 0;
+            this.label45.Text = "Caractère :";
+            // 
+            // txt3DMilieu
+            // 
+            this.txt3DMilieu.Location = new System.Drawing.Point(84, 20);
+            this.txt3DMilieu.Name = "txt3DMilieu";
+            this.txt3DMilieu.Size = new System.Drawing.Size(50, 20);
+            this.txt3DMilieu.TabIndex = 1;
+            this.txt3DMilieu.TextChanged += new System.EventHandler(this.txt3D_TextChanged);
+            // 
+            // label46
+            // 
+            this.label46.Location = new System.Drawing.Point(8, 54);
+            this.label46.Name = "label46";
+            this.label46.Size = new System.Drawing.Size(70, 16);
+            this.label46.TabIndex = 2;
+            this.label46.Text = "Couleur :";
+            // 
+            // col3DMilieuTexte
+            // 
+            this.col3DMilieuTexte.Location = new System.Drawing.Point(84, 48);
+            this.col3DMilieuTexte.Name = "col3DMilieuTexte";
+            this.col3DMilieuTexte.Size = new System.Drawing.Size(40, 24);
+            this.col3DMilieuTexte.TabIndex = 3;
+            this.col3DMilieuTexte.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
+            // 
+            // label44
+            // 
+            this.label44.Location = new System.Drawing.Point(8, 84);
+            this.label44.Name = "label44";
+            this.label44.Size = new System.Drawing.Size(70, 16);
+            this.label44.TabIndex = 4;
+            this.label44.Text = "Fond :";
+            // 
+            // col3DMilieuFond
+            // 
+            this.col3DMilieuFond.Location = new System.Drawing.Point(84, 78);
+            this.col3DMilieuFond.Name = "col3DMilieuFond";
+            this.col3DMilieuFond.Size = new System.Drawing.Size(40, 24);
+            this.col3DMilieuFond.TabIndex = 5;
+            this.col3DMilieuFond.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
+            // 
+            // groupBox7
+            // 
+            this.groupBox7.Controls.Add(this.label38);
+            this.groupBox7.Controls.Add(this.txt3DDroite);
+            this.groupBox7.Controls.Add(this.label43);
+            this.groupBox7.Controls.Add(this.col3DDroiteTexte);
+            this.groupBox7.Controls.Add(this.label37);
+            this.groupBox7.Controls.Add(this.col3DDroiteFond);
+            this.groupBox7.Location = new System.Drawing.Point(406, 98);
+            this.groupBox7.Name = "groupBox7";
+            this.groupBox7.Size = new System.Drawing.Size(196, 112);
+            this.groupBox7.TabIndex = 7;
+            this.groupBox7.Text = "Caractère droit :";
+            this.groupBox7.TabStop = false;
+            // 
+            // label38
+            // 
+            this.label38.Location = new System.Drawing.Point(8, 24);
+            this.label38.Name = "label38";
+            this.label38.Size = new System.Drawing.Size(70, 16);
+            this.label38.TabIndex = 0;
+            this.label38.Text = "Caractère :";
+            // 
+            // txt3DDroite
+            // 
+            this.txt3DDroite.Location = new System.Drawing.Point(84, 20);
+            this.txt3DDroite.Name = "txt3DDroite";
+            this.txt3DDroite.Size = new System.Drawing.Size(50, 20);
+            this.txt3DDroite.TabIndex = 1;
+            this.txt3DDroite.TextChanged += new System.EventHandler(this.txt3D_TextChanged);
+            // 
+            // label43
+            // 
+            this.label43.Location = new System.Drawing.Point(8, 54);
+            this.label43.Name = "label43";
+            this.label43.Size = new System.Drawing.Size(70, 16);
+            this.label43.TabIndex = 2;
+            this.label43.Text = "Couleur :";
+            // 
+            // col3DDroiteTexte
+            // 
+            this.col3DDroiteTexte.Location = new System.Drawing.Point(84, 48);
+            this.col3DDroiteTexte.Name = "col3DDroiteTexte";
+            this.col3DDroiteTexte.Size = new System.Drawing.Size(40, 24);
+            this.col3DDroiteTexte.TabIndex = 3;
+            this.col3DDroiteTexte.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
+            // 
+            // label37
+            // 
+            this.label37.Location = new System.Drawing.Point(8, 84);
+            this.label37.Name = "label37";
+            this.label37.Size = new System.Drawing.Size(70, 16);
+            this.label37.TabIndex = 4;
+            this.label37.Text = "Fond :";
+            // 
+            // col3DDroiteFond
+            // 
+            this.col3DDroiteFond.Location = new System.Drawing.Point(84, 78);
+            this.col3DDroiteFond.Name = "col3DDroiteFond";
+            this.col3DDroiteFond.Size = new System.Drawing.Size(40, 24);
+            this.col3DDroiteFond.TabIndex = 5;
+            this.col3DDroiteFond.SelectColor += new MSN_Couleur.CtrlSelectColorAdv.SelectColorDelegate(this.col3D_SelectColor);
             // 
             // tabManuel
             // 
@@ -550,6 +887,7 @@ namespace MSN_Couleur
             this.butManuelDeleteStyle.TabIndex = 15;
             this.butManuelDeleteStyle.Text = "Supprimer le style";
             this.butManuelDeleteStyle.Click += new System.EventHandler(this.butManuelDeleteStyle_Click);
+            // 
             // tabMulti
             // 
             this.tabMulti.Controls.Add(this.label30);
@@ -692,6 +1030,7 @@ namespace MSN_Couleur
             this.butMultiRemove.TabIndex = 13;
             this.butMultiRemove.Text = "Supprimer";
             this.butMultiRemove.Click += new System.EventHandler(this.butMultiRemove_Click);
+            // 
             // tabDegrade
             // 
             this.tabDegrade.Controls.Add(this.groupBox1);
@@ -882,6 +1221,7 @@ namespace MSN_Couleur
             this.lblLastNbColor.Name = "lblLastNbColor";
             this.lblLastNbColor.Size = new System.Drawing.Size(60, 16);
             this.lblLastNbColor.TabIndex = 7;
+            // 
             // label7
             // 
             this.label7.Location = new System.Drawing.Point(12, 366);
@@ -1016,6 +1356,39 @@ namespace MSN_Couleur
         private System.Windows.Forms.ListBox lstLettres;
         private System.Windows.Forms.Button ButLettreDel;
         private System.Windows.Forms.Button butLettreReset;
+        private System.Windows.Forms.TabPage tab3D;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.ComboBox cbo3DColor;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox cbo3DChar;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private System.Windows.Forms.CheckBox chk3DUnikStyle;
+        private System.Windows.Forms.CheckBox chk3DUnikFond;
+        private System.Windows.Forms.Label label40;
+        private MSN_Couleur.CtrlSelectColorAdv col3DTexte;
+        private System.Windows.Forms.Label label36;
+        private MSN_Couleur.CtrlSelectColorAdv col3DFond;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.TextBox txt3DGauche;
+        private System.Windows.Forms.Label label42;
+        private MSN_Couleur.CtrlSelectColorAdv col3DGaucheTexte;
+        private System.Windows.Forms.Label label39;
+        private MSN_Couleur.CtrlSelectColorAdv col3DGaucheFond;
+        private System.Windows.Forms.GroupBox groupBox8;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.TextBox txt3DMilieu;
+        private System.Windows.Forms.Label label46;
+        private MSN_Couleur.CtrlSelectColorAdv col3DMilieuTexte;
+        private System.Windows.Forms.Label label44;
+        private MSN_Couleur.CtrlSelectColorAdv col3DMilieuFond;
+        private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.TextBox txt3DDroite;
+        private System.Windows.Forms.Label label43;
+        private MSN_Couleur.CtrlSelectColorAdv col3DDroiteTexte;
+        private System.Windows.Forms.Label label37;
+        private MSN_Couleur.CtrlSelectColorAdv col3DDroiteFond;
         private System.Windows.Forms.TabPage tabManuel;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label11;

@@ -21,6 +21,7 @@ namespace MSN_Couleur
         SF_LetterColor sfLettre = new SF_LetterColor();
         SFMultiColor sfMulti = new SFMultiColor();
         SF_Dégradé sfDegrade = new SF_Dégradé();
+        SF_3D sf3D = new SF_3D();
         SF_ManualColor sfManuel = new SF_ManualColor();
 
         IColorCodeGen codegen = CCG_MSN.Inst;
@@ -37,6 +38,7 @@ namespace MSN_Couleur
             tabLettre.Tag = sfLettre;
             tabMulti.Tag = sfMulti;
             tabDegrade.Tag = sfDegrade;
+            tab3D.Tag = sf3D;
             tabManuel.Tag = sfManuel;
             foreach (TabPage tab in tabControl1.TabPages)
             {
@@ -80,6 +82,13 @@ namespace MSN_Couleur
             cboPalette.SelectedIndex = 0;
             cboOrdre.SelectedIndex = 0;
             cboAlternColor.SelectedIndex = 0;
+
+            foreach (Defined3D preset in Defined3D.lst3D)
+                cbo3DColor.Items.Add(Trans.GetString(preset.Name));
+            foreach (Defined3DChar preset in Defined3DChar.lst3D)
+                cbo3DChar.Items.Add(string.Format("{0}a{1}{2}{0}b{1}", preset.CharLeft, preset.CharRight, preset.CharMiddle));
+            cbo3DColor.SelectedIndex = Defined3D.DEFAULT_IDX;
+            cbo3DChar.SelectedIndex = Defined3DChar.DEFAULT_IDX;
 
             txtPseudo.Text = Trans.GetString("ConfDefNick");
             cboLeet.SelectedIndex = 0;
@@ -361,6 +370,74 @@ namespace MSN_Couleur
         private void numNbColor_ValueChanged(object sender, EventArgs e)
         {
             sfDegrade.NbColor = (int)numNbColor.Value;
+        }
+
+        #endregion
+
+        #region Onglet 3D
+
+        bool loading_3d;
+
+        /// <summary>
+        /// Le préréglage va tel quel à la fabrique ; les groupes le montrent pour le modifier.
+        /// </summary>
+        private void cbo3DColor_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Defined3D preset = Defined3D.lst3D[cbo3DColor.SelectedIndex];
+            loading_3d = true;
+            col3DTexte.SelectColorIndex(preset.ColorText.Front);
+            col3DFond.SelectColorIndex(preset.ColorText.Back);
+            col3DGaucheTexte.SelectColorIndex(preset.ColorLeft.Front);
+            col3DGaucheFond.SelectColorIndex(preset.ColorLeft.Back);
+            col3DMilieuTexte.SelectColorIndex(preset.ColorMiddle.Front);
+            col3DMilieuFond.SelectColorIndex(preset.ColorMiddle.Back);
+            col3DDroiteTexte.SelectColorIndex(preset.ColorRight.Front);
+            col3DDroiteFond.SelectColorIndex(preset.ColorRight.Back);
+            chk3DUnikStyle.Checked = preset.UnikStyle;
+            chk3DUnikFond.Checked = preset.UnikBack;
+            loading_3d = false;
+            sf3D.UnikStyle = preset.UnikStyle;
+            sf3D.UnikBack = preset.UnikBack;
+            sf3D.ColorLeft = preset.ColorLeft;
+            sf3D.ColorMiddle = preset.ColorMiddle;
+            sf3D.ColorRight = preset.ColorRight;
+            sf3D.ColorText = preset.ColorText;
+        }
+
+        private void cbo3DChar_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Defined3DChar preset = Defined3DChar.lst3D[cbo3DChar.SelectedIndex];
+            txt3DGauche.Text = preset.CharLeft;
+            txt3DMilieu.Text = preset.CharMiddle;
+            txt3DDroite.Text = preset.CharRight;
+        }
+
+        private void txt3D_TextChanged(object sender, EventArgs e)
+        {
+            if (sender == txt3DGauche)
+                sf3D.CharLeft = txt3DGauche.Text;
+            else if (sender == txt3DMilieu)
+                sf3D.CharMiddle = txt3DMilieu.Text;
+            else
+                sf3D.CharRight = txt3DDroite.Text;
+        }
+
+        private void chk3DUnik_CheckedChanged(object sender, EventArgs e)
+        {
+            if (loading_3d)
+                return;
+            sf3D.UnikStyle = chk3DUnikStyle.Checked;
+            sf3D.UnikBack = chk3DUnikFond.Checked;
+        }
+
+        private void col3D_SelectColor(CtrlSelectColorAdv sender, int Index, Color Color)
+        {
+            if (loading_3d)
+                return;
+            sf3D.ColorLeft = new StyledText(col3DGaucheTexte.SelectedColorIndex, col3DGaucheFond.SelectedColorIndex);
+            sf3D.ColorMiddle = new StyledText(col3DMilieuTexte.SelectedColorIndex, col3DMilieuFond.SelectedColorIndex);
+            sf3D.ColorRight = new StyledText(col3DDroiteTexte.SelectedColorIndex, col3DDroiteFond.SelectedColorIndex);
+            sf3D.ColorText = new StyledText(col3DTexte.SelectedColorIndex, col3DFond.SelectedColorIndex);
         }
 
         #endregion
