@@ -61,18 +61,21 @@ namespace MSNCouleur.Tests
         }
 
         /// <summary>
-        /// Runs the action and answers each modal window that it opens; gives how many were answered.
+        /// Runs the action and hands each modal window that it opens to the answer; gives how many
+        /// were answered.
         /// </summary>
-        public static int Answer(DialogResult answer, Action action)
+        public static int Dialog(Action<Form> answer, Action action)
         {
             int count = 0;
             EventHandler idle = (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.Modal && f.DialogResult == DialogResult.None)
+                    if (f.Modal && f.Visible && f.DialogResult == DialogResult.None)
                     {
                         count++;
-                        f.DialogResult = answer;
+                        answer(f);
+                        if (f.DialogResult == DialogResult.None)
+                            f.DialogResult = DialogResult.Cancel;
                         return;
                     }
             };
@@ -80,6 +83,20 @@ namespace MSNCouleur.Tests
             try { action(); }
             finally { Application.Idle -= idle; }
             return count;
+        }
+
+        public static int Answer(DialogResult answer, Action action)
+        {
+            return Dialog(f => f.DialogResult = answer, action);
+        }
+
+        /// <summary>
+        /// Calls a handler of the form as the control's event would.
+        /// </summary>
+        public static void Raise(object owner, string handler, object sender, EventArgs e)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { sender, e });
+            Gui.Pump();
         }
     }
 }

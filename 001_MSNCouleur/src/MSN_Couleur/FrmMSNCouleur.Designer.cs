@@ -34,6 +34,10 @@ namespace MSN_Couleur
             this.formatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.txtPseudo = new System.Windows.Forms.TextBox();
             this.cboLeet = new System.Windows.Forms.ComboBox();
+            this.butPreviewDeco = new System.Windows.Forms.Button();
+            this.butInsertSmiley = new System.Windows.Forms.Button();
+            this.butModif = new System.Windows.Forms.Button();
+            this.ctrlSelectSmiley1 = new MSN_Couleur.CtrlSelectSmiley();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPredefinit = new System.Windows.Forms.TabPage();
             this.label35 = new System.Windows.Forms.Label();
@@ -175,20 +179,54 @@ namespace MSN_Couleur
             // 
             this.txtPseudo.Location = new System.Drawing.Point(12, 32);
             this.txtPseudo.Name = "txtPseudo";
-            this.txtPseudo.Size = new System.Drawing.Size(360, 20);
+            this.txtPseudo.Size = new System.Drawing.Size(250, 20);
             this.txtPseudo.TabIndex = 1;
             this.txtPseudo.TextChanged += new System.EventHandler(this.txtPseudo_TextChanged);
             // 
             // cboLeet
             // 
             this.cboLeet.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboLeet.Location = new System.Drawing.Point(378, 31);
+            this.cboLeet.Location = new System.Drawing.Point(268, 31);
             this.cboLeet.MaxDropDownItems = 20;
             this.cboLeet.Name = "cboLeet";
-            this.cboLeet.Size = new System.Drawing.Size(170, 21);
+            this.cboLeet.Size = new System.Drawing.Size(150, 21);
             this.cboLeet.TabIndex = 2;
             this.cboLeet.SelectedIndexChanged += new System.EventHandler(this.cboLeet_SelectedIndexChanged);
             // 
+            // butPreviewDeco
+            // 
+            this.butPreviewDeco.Location = new System.Drawing.Point(424, 30);
+            this.butPreviewDeco.Name = "butPreviewDeco";
+            this.butPreviewDeco.Size = new System.Drawing.Size(130, 23);
+            this.butPreviewDeco.TabIndex = 3;
+            this.butPreviewDeco.Text = "Décorations";
+            this.butPreviewDeco.Click += new System.EventHandler(this.butPreviewDeco_Click);
+            // 
+            // butInsertSmiley
+            // 
+            this.butInsertSmiley.Location = new System.Drawing.Point(560, 30);
+            this.butInsertSmiley.Name = "butInsertSmiley";
+            this.butInsertSmiley.Size = new System.Drawing.Size(30, 23);
+            this.butInsertSmiley.TabIndex = 4;
+            this.butInsertSmiley.Text = ":)";
+            this.butInsertSmiley.Click += new System.EventHandler(this.butInsertSmiley_Click);
+            // 
+            // butModif
+            // 
+            this.butModif.Location = new System.Drawing.Point(594, 30);
+            this.butModif.Name = "butModif";
+            this.butModif.Size = new System.Drawing.Size(34, 23);
+            this.butModif.TabIndex = 5;
+            this.butModif.Text = "★";
+            this.butModif.Click += new System.EventHandler(this.butModif_Click);
+            // 
+            // ctrlSelectSmiley1
+            // 
+            this.ctrlSelectSmiley1.Location = new System.Drawing.Point(428, 56);
+            this.ctrlSelectSmiley1.Name = "ctrlSelectSmiley1";
+            this.ctrlSelectSmiley1.TabIndex = 14;
+            this.ctrlSelectSmiley1.Visible = false;
+            this.ctrlSelectSmiley1.SelectSmiley += new MSN_Couleur.CtrlSelectSmiley.SelectSmileyDelegate(this.ctrlSelectSmiley1_SelectSmiley);
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPredefinit);
@@ -201,7 +239,7 @@ namespace MSN_Couleur
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(616, 300);
-            this.tabControl1.TabIndex = 5;
+            this.tabControl1.TabIndex = 6;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPredefinit
@@ -1297,9 +1335,13 @@ namespace MSN_Couleur
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(640, 554);
+            this.Controls.Add(this.ctrlSelectSmiley1);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.txtPseudo);
             this.Controls.Add(this.cboLeet);
+            this.Controls.Add(this.butPreviewDeco);
+            this.Controls.Add(this.butInsertSmiley);
+            this.Controls.Add(this.butModif);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.richTxtPreview);
@@ -1333,6 +1375,10 @@ namespace MSN_Couleur
         private System.Windows.Forms.ToolStripMenuItem formatToolStripMenuItem;
         private System.Windows.Forms.TextBox txtPseudo;
         private System.Windows.Forms.ComboBox cboLeet;
+        private System.Windows.Forms.Button butPreviewDeco;
+        private System.Windows.Forms.Button butInsertSmiley;
+        private System.Windows.Forms.Button butModif;
+        private MSN_Couleur.CtrlSelectSmiley ctrlSelectSmiley1;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPredefinit;
         private System.Windows.Forms.Label label35;

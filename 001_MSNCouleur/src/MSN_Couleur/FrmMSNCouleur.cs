@@ -90,6 +90,7 @@ namespace MSN_Couleur
             cbo3DColor.SelectedIndex = Defined3D.DEFAULT_IDX;
             cbo3DChar.SelectedIndex = Defined3DChar.DEFAULT_IDX;
 
+            butPreviewDeco.Text = Trans.GetString("Decoration");
             txtPseudo.Text = Trans.GetString("ConfDefNick");
             cboLeet.SelectedIndex = 0;
             cboTheme.SelectedIndex = 0;
@@ -102,6 +103,37 @@ namespace MSN_Couleur
         {
             factories.Pseudo = txtPseudo.Text;
             FillPredefinit();
+        }
+
+        private void butPreviewDeco_Click(object sender, EventArgs e)
+        {
+            using (FrmDecoration frm = new FrmDecoration())
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                    return;
+                factories.Decoration = frm.Decoration;
+                butPreviewDeco.Text = frm.Decoration.Text.ToString();
+            }
+        }
+
+        private void butInsertSmiley_Click(object sender, EventArgs e)
+        {
+            ctrlSelectSmiley1.Visible = !ctrlSelectSmiley1.Visible;
+        }
+
+        private void ctrlSelectSmiley1_SelectSmiley(CtrlSelectSmiley sender, int Index, Image preview, string shorcut)
+        {
+            ctrlSelectSmiley1.Visible = false;
+            txtPseudo.SelectedText = shorcut;
+        }
+
+        private void butModif_Click(object sender, EventArgs e)
+        {
+            using (FrmMotif frm = new FrmMotif())
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                    txtPseudo.SelectedText = frm.Motif;
+            }
         }
 
         private void cboLeet_SelectedIndexChanged(object sender, EventArgs e)
