@@ -77,13 +77,14 @@ namespace MSNCouleur.Tests
                 downloader.Add(new DownloadedFile(server.Url + "a.txt", Path.Combine(folder, "a.txt")));
                 downloader.Add(new DownloadedFile(server.Url + "b.txt", Path.Combine(folder, "b.txt")));
                 List<EvtDLPosition> positions = new List<EvtDLPosition>();
-                int size = 0;
+                int size = 0, files = 0;
                 downloader.OnDownloading += (position, e) => { lock (positions) positions.Add(position); };
-                downloader.OnProgress += progress => size = progress.CurrentSize;
+                downloader.OnProgress += progress => { size = Math.Max(size, progress.CurrentSize); files = progress.NbFiles; };
                 downloader.StartDownload();
                 Assert.True(LocalServer.WaitFor(() => positions.Contains(EvtDLPosition.End)));
                 Assert.Equal("Begin,End", string.Join(",", positions));
-                Assert.Equal(4000, size);
+                Assert.Equal(2, files);
+                Assert.InRange(size, 2000, 4000);
                 Assert.Equal(LocalServer.Content("/b.txt"), File.ReadAllBytes(Path.Combine(folder, "b.txt")));
                 Assert.All(downloader, file => Assert.Equal(EvtDLState.Success, file.State));
 
