@@ -13,14 +13,6 @@ namespace MSNCouleur.Tests
             Gui.Run(() => { });
         }
 
-        static void ChooseFormat(Form frm, IColorCodeGen format)
-        {
-            foreach (ToolStripItem item in Window.Get<ToolStripMenuItem>(frm, "formatToolStripMenuItem").DropDownItems)
-                if (item.Tag == format)
-                    item.PerformClick();
-            Gui.Pump();
-        }
-
         static int Decorate(Form frm, int index, int color, bool fusion, string button)
         {
             return Window.Dialog(deco =>
@@ -42,14 +34,14 @@ namespace MSNCouleur.Tests
                 Assert.Equal(1, Decorate(frm, 1, 9, false, "butValid"));
                 Assert.Equal(DecorationItem.Instance[1].ToString(), Window.Get<Button>(frm, "butPreviewDeco").Text);
                 Assert.Equal("·$9★彡 ·$4B·$7o·$8b·$9 彡★·0", Window.Code(frm));
-                ChooseFormat(frm, CCG_String.Inst);
+                Window.ChooseFormat(frm, CCG_String.Inst);
                 Assert.Equal("★彡 Bob 彡★", Window.Code(frm));
                 foreach (string tab in new[] { "tabLettre", "tabDegrade", "tab3D" })
                 {
                     Window.ShowTab(frm, tab);
                     Assert.StartsWith("★彡 ", Window.Code(frm));
                 }
-                ChooseFormat(frm, CCG_MSN.Inst);
+                Window.ChooseFormat(frm, CCG_MSN.Inst);
                 Window.ShowTab(frm, "tabMulti");
 
                 Assert.Equal(1, Decorate(frm, 2, 9, true, "butValid"));
@@ -112,9 +104,9 @@ namespace MSNCouleur.Tests
                 Assert.Equal("a:Db", pseudo.Text);
                 Assert.False(smileys.Visible);
                 Assert.Equal("a:Db", Window.Code(frm));
-                ChooseFormat(frm, CCG_IRC.Inst);
+                Window.ChooseFormat(frm, CCG_IRC.Inst);
                 Assert.Contains(Lantelix.Translation.Trans.GetString("ERROR_CODE.smiley"), CCG_IRC.Inst.LastErrors);
-                ChooseFormat(frm, CCG_MSN.Inst);
+                Window.ChooseFormat(frm, CCG_MSN.Inst);
 
                 foreach (string list in new[] { "lstLettre", "lstVisage", "lstMotif" })
                 {

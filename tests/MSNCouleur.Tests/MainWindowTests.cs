@@ -8,23 +8,9 @@ namespace MSNCouleur.Tests
 {
     public class MainWindowTests
     {
-        static void Choose(Form frm, string combo, int index)
-        {
-            Window.Get<ComboBox>(frm, combo).SelectedIndex = index;
-            Gui.Pump();
-        }
-
         static void ChooseStyle(Form frm, int row)
         {
             Window.Get<CtrlRichTextList>(frm, "lstPredefinit").SelectedIndex = row;
-            Gui.Pump();
-        }
-
-        static void ChooseFormat(Form frm, IColorCodeGen format)
-        {
-            foreach (ToolStripItem item in Window.Get<ToolStripMenuItem>(frm, "formatToolStripMenuItem").DropDownItems)
-                if (item.Tag == format)
-                    item.PerformClick();
             Gui.Pump();
         }
 
@@ -64,13 +50,13 @@ namespace MSNCouleur.Tests
                 CtrlRichTextList rows = Window.Get<CtrlRichTextList>(frm, "lstPredefinit");
                 Assert.Equal(AutoStyle.Instance.Count, rows.ItemCount);
                 ComboBox themes = Window.Get<ComboBox>(frm, "cboTheme");
-                Choose(frm, "cboTheme", themes.Items.IndexOf(ThemeList.GlobalList["Love"]));
+                Window.Choose(frm, "cboTheme", themes.Items.IndexOf(ThemeList.GlobalList["Love"]));
                 Assert.Equal(2, rows.ItemCount);
                 ChooseStyle(frm, 0);
                 Assert.Equal("·$4♥ ·$12Bob ·$4♥·0", Window.Code(frm));
                 Window.Type(frm, "Alice");
                 Assert.Equal("·$4♥ ·$12Alice ·$4♥·0", Window.Code(frm));
-                Choose(frm, "cboTheme", themes.Items.IndexOf(ThemeList.GlobalList["Fun"]));
+                Window.Choose(frm, "cboTheme", themes.Items.IndexOf(ThemeList.GlobalList["Fun"]));
                 ChooseStyle(frm, 0);
                 Assert.Equal("~ A*l*i*c*e ~", Window.Code(frm));
             });
@@ -85,10 +71,10 @@ namespace MSNCouleur.Tests
                 ChooseStyle(frm, 0);
                 foreach (IColorCodeGen format in ColorCodeGenList.List)
                 {
-                    ChooseFormat(frm, format);
+                    Window.ChooseFormat(frm, format);
                     Assert.Equal(format.Convert(FirstStyle("Bob")), Window.Code(frm));
                 }
-                ChooseFormat(frm, CCG_IRC.Inst);
+                Window.ChooseFormat(frm, CCG_IRC.Inst);
                 Assert.NotEqual(CCG_MSN.Inst.Convert(FirstStyle("Bob")), Window.Code(frm));
             });
         }
@@ -99,7 +85,7 @@ namespace MSNCouleur.Tests
             Window.Open(frm =>
             {
                 Window.Type(frm, "leet");
-                Choose(frm, "cboLeet", 2);
+                Window.Choose(frm, "cboLeet", 2);
                 Assert.Equal(Leeter.ListLeeter[2].Conv((FormattedText)"leet").ToString(), Window.Code(frm));
                 Assert.NotEqual("leet", Window.Code(frm));
                 Assert.Equal(Leeter.ListLeeter.Count, Window.Get<ComboBox>(frm, "cboLeet").Items.Count);
@@ -131,7 +117,7 @@ namespace MSNCouleur.Tests
                 Assert.Equal("Bob", Clipboard.GetText());
 
                 ChooseStyle(frm, 0);
-                ChooseFormat(frm, CCG_IRC.Inst);
+                Window.ChooseFormat(frm, CCG_IRC.Inst);
                 Assert.NotEmpty(CCG_IRC.Inst.LastErrors);
                 Assert.Equal(1, Window.Answer(DialogResult.No, () => Window.Click(frm, "butCopier")));
                 Assert.Equal("Bob", Clipboard.GetText());

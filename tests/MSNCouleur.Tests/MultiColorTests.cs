@@ -13,12 +13,6 @@ namespace MSNCouleur.Tests
             Gui.Run(() => { });
         }
 
-        static void Choose(Form frm, string combo, int index)
-        {
-            Window.Get<ComboBox>(frm, combo).SelectedIndex = index;
-            Gui.Pump();
-        }
-
         [Fact]
         public void PalettesOrdersAndAlternationsColourTheNickname()
         {
@@ -27,18 +21,18 @@ namespace MSNCouleur.Tests
                 Window.Type(frm, "Bon jour");
                 Window.ShowTab(frm, "tabMulti");
                 Assert.Equal("·$4B·$7o·$8n ·$9j·$10o·$11u·$12r·0", Window.Code(frm));
-                Choose(frm, "cboOrdre", 1);
+                Window.Choose(frm, "cboOrdre", 1);
                 Assert.Equal("·$14B·$13o·$12n ·$11j·$10o·$9u·$8r·0", Window.Code(frm));
-                Choose(frm, "cboOrdre", 0);
-                Choose(frm, "cboAlternColor", 1);
+                Window.Choose(frm, "cboOrdre", 0);
+                Window.Choose(frm, "cboAlternColor", 1);
                 Assert.Equal("·$4Bon·$7 jour·0", Window.Code(frm));
-                Choose(frm, "cboPalette", 1);
+                Window.Choose(frm, "cboPalette", 1);
                 Assert.Equal("·$17Bon·$18 jour·0", Window.Code(frm));
 
                 ComboBox palettes = Window.Get<ComboBox>(frm, "cboPalette");
-                Choose(frm, "cboPalette", palettes.Items.Count - 1);
+                Window.Choose(frm, "cboPalette", palettes.Items.Count - 1);
                 Assert.Equal("Bon jour", Window.Code(frm));
-                Choose(frm, "cboAlternColor", 2);
+                Window.Choose(frm, "cboAlternColor", 2);
                 Window.PickColor(frm, "colMultiAdd", 4);
                 Window.Click(frm, "butMultiAdd");
                 Window.PickColor(frm, "colMultiAdd", 9);
@@ -47,11 +41,14 @@ namespace MSNCouleur.Tests
 
                 Window.Get<ListBox>(frm, "lstMultiColor").SelectedIndex = 0;
                 Window.Click(frm, "butMultiRemove");
-                Assert.Equal(1, Window.Get<ListBox>(frm, "lstMultiColor").Items.Count);
+                Assert.Single(Window.Get<ListBox>(frm, "lstMultiColor").Items);
                 Window.PickColor(frm, "colMultiFond", 1);
                 Assert.Equal("·$9,1Bon jour·0", Window.Code(frm));
+                Window.Get<CheckBox>(frm, "chkMultiGras").Checked = true;
+                Assert.Equal("·#·$9,1Bon jour·0", Window.Code(frm));
+                Window.Get<CheckBox>(frm, "chkMultiGras").Checked = false;
 
-                Choose(frm, "cboOrdre", 2);
+                Window.Choose(frm, "cboOrdre", 2);
                 Assert.Equal("·$9,1Bon jour·0", Window.Code(frm));
             });
         }

@@ -31,12 +31,6 @@ namespace MSNCouleur.Tests
             return sf;
         }
 
-        static void Choose(Form frm, string combo, int index)
-        {
-            Window.Get<ComboBox>(frm, combo).SelectedIndex = index;
-            Gui.Pump();
-        }
-
         [Fact]
         public void PresetsFrameTheLetters()
         {
@@ -45,8 +39,8 @@ namespace MSNCouleur.Tests
                 Window.Type(frm, "ab");
                 Window.ShowTab(frm, "tab3D");
                 Assert.Equal("·$0,20「·$13a·$47」·$0「·$13b·$47」·0", Window.Code(frm));
-                Choose(frm, "cbo3DColor", 3);
-                Choose(frm, "cbo3DChar", 11);
+                Window.Choose(frm, "cbo3DColor", 3);
+                Window.Choose(frm, "cbo3DChar", 11);
                 Assert.Equal(CCG_MSN.Inst.Convert(Framed("ab", Defined3D.lst3D[3], Defined3DChar.lst3D[11]).Formatted), Window.Code(frm));
                 Assert.Contains("╱", Window.Code(frm));
                 Assert.Contains("╳", Window.Code(frm));

@@ -54,6 +54,20 @@ namespace MSNCouleur.Tests
             Gui.Pump();
         }
 
+        public static void Choose(Form frm, string combo, int index)
+        {
+            Get<ComboBox>(frm, combo).SelectedIndex = index;
+            Gui.Pump();
+        }
+
+        public static void ChooseFormat(Form frm, IColorCodeGen format)
+        {
+            foreach (ToolStripItem item in Get<ToolStripMenuItem>(frm, "formatToolStripMenuItem").DropDownItems)
+                if (item.Tag == format)
+                    item.PerformClick();
+            Gui.Pump();
+        }
+
         public static void Click(Form frm, string button)
         {
             Get<Button>(frm, button).PerformClick();

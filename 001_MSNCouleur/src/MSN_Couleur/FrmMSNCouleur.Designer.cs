@@ -126,6 +126,11 @@ namespace MSN_Couleur
             this.colMultiAdd = new MSN_Couleur.CtrlSelectColorAdv();
             this.butMultiAdd = new System.Windows.Forms.Button();
             this.butMultiRemove = new System.Windows.Forms.Button();
+            this.label32 = new System.Windows.Forms.Label();
+            this.chkMultiGras = new System.Windows.Forms.CheckBox();
+            this.chkMultiItalic = new System.Windows.Forms.CheckBox();
+            this.chkMultiSouligne = new System.Windows.Forms.CheckBox();
+            this.chkMultiBarre = new System.Windows.Forms.CheckBox();
             this.tabDegrade = new System.Windows.Forms.TabPage();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -942,6 +947,11 @@ namespace MSN_Couleur
             this.tabMulti.Controls.Add(this.colMultiAdd);
             this.tabMulti.Controls.Add(this.butMultiAdd);
             this.tabMulti.Controls.Add(this.butMultiRemove);
+            this.tabMulti.Controls.Add(this.label32);
+            this.tabMulti.Controls.Add(this.chkMultiGras);
+            this.tabMulti.Controls.Add(this.chkMultiItalic);
+            this.tabMulti.Controls.Add(this.chkMultiSouligne);
+            this.tabMulti.Controls.Add(this.chkMultiBarre);
             this.tabMulti.Location = new System.Drawing.Point(4, 22);
             this.tabMulti.Name = "tabMulti";
             this.tabMulti.Padding = new System.Windows.Forms.Padding(3);
@@ -1068,6 +1078,62 @@ namespace MSN_Couleur
             this.butMultiRemove.TabIndex = 13;
             this.butMultiRemove.Text = "Supprimer";
             this.butMultiRemove.Click += new System.EventHandler(this.butMultiRemove_Click);
+            // 
+            // label32
+            // 
+            this.label32.Location = new System.Drawing.Point(6, 127);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(120, 16);
+            this.label32.TabIndex = 14;
+            this.label32.Text = "Style du pseudo :";
+            // 
+            // chkMultiGras
+            // 
+            this.chkMultiGras.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkMultiGras.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.chkMultiGras.Location = new System.Drawing.Point(130, 122);
+            this.chkMultiGras.Name = "chkMultiGras";
+            this.chkMultiGras.Size = new System.Drawing.Size(26, 24);
+            this.chkMultiGras.TabIndex = 15;
+            this.chkMultiGras.Text = "G";
+            this.chkMultiGras.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.chkMultiGras.CheckedChanged += new System.EventHandler(this.chkMultiStyle_CheckedChanged);
+            // 
+            // chkMultiItalic
+            // 
+            this.chkMultiItalic.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkMultiItalic.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic);
+            this.chkMultiItalic.Location = new System.Drawing.Point(160, 122);
+            this.chkMultiItalic.Name = "chkMultiItalic";
+            this.chkMultiItalic.Size = new System.Drawing.Size(26, 24);
+            this.chkMultiItalic.TabIndex = 16;
+            this.chkMultiItalic.Text = "I";
+            this.chkMultiItalic.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.chkMultiItalic.CheckedChanged += new System.EventHandler(this.chkMultiStyle_CheckedChanged);
+            // 
+            // chkMultiSouligne
+            // 
+            this.chkMultiSouligne.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkMultiSouligne.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline);
+            this.chkMultiSouligne.Location = new System.Drawing.Point(190, 122);
+            this.chkMultiSouligne.Name = "chkMultiSouligne";
+            this.chkMultiSouligne.Size = new System.Drawing.Size(26, 24);
+            this.chkMultiSouligne.TabIndex = 17;
+            this.chkMultiSouligne.Text = "S";
+            this.chkMultiSouligne.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.chkMultiSouligne.CheckedChanged += new System.EventHandler(this.chkMultiStyle_CheckedChanged);
+            // 
+            // chkMultiBarre
+            // 
+            this.chkMultiBarre.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkMultiBarre.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Strikeout);
+            this.chkMultiBarre.Location = new System.Drawing.Point(220, 122);
+            this.chkMultiBarre.Name = "chkMultiBarre";
+            this.chkMultiBarre.Size = new System.Drawing.Size(26, 24);
+            this.chkMultiBarre.TabIndex = 18;
+            this.chkMultiBarre.Text = "B";
+            this.chkMultiBarre.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.chkMultiBarre.CheckedChanged += new System.EventHandler(this.chkMultiStyle_CheckedChanged);
             // 
             // tabDegrade
             // 
@@ -1467,6 +1533,11 @@ namespace MSN_Couleur
         private MSN_Couleur.CtrlSelectColorAdv colMultiAdd;
         private System.Windows.Forms.Button butMultiAdd;
         private System.Windows.Forms.Button butMultiRemove;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.CheckBox chkMultiGras;
+        private System.Windows.Forms.CheckBox chkMultiItalic;
+        private System.Windows.Forms.CheckBox chkMultiSouligne;
+        private System.Windows.Forms.CheckBox chkMultiBarre;
         private System.Windows.Forms.TabPage tabDegrade;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label1;

@@ -338,9 +338,22 @@ namespace MSN_Couleur
             sfMulti.Transformer = (AlternColor)cboAlternColor.SelectedItem;
         }
 
+        /// <summary>
+        /// Le style de base du pseudo : couleur du fond et style du texte.
+        /// </summary>
         private void colMultiFond_SelectColor(CtrlSelectColorAdv sender, int Index, Color Color)
         {
-            sfMulti.Defaut = new StyledText(ColorIndex.Default, colMultiFond.SelectedColorIndex);
+            StyledText defaut = new StyledText(ColorIndex.Default, colMultiFond.SelectedColorIndex);
+            defaut.Gras = chkMultiGras.Checked;
+            defaut.Italic = chkMultiItalic.Checked;
+            defaut.Souligné = chkMultiSouligne.Checked;
+            defaut.Barré = chkMultiBarre.Checked;
+            sfMulti.Defaut = defaut;
+        }
+
+        private void chkMultiStyle_CheckedChanged(object sender, EventArgs e)
+        {
+            colMultiFond_SelectColor(colMultiFond, colMultiFond.SelectedIndex, colMultiFond.SelectedColor);
         }
 
         private void butMultiAdd_Click(object sender, EventArgs e)
