@@ -207,9 +207,12 @@ namespace MSN_Couleur
                         for (int i = 0; i < cstr.Length; i++)
                         {
                             char cc = cstr[i];
-                            // With "&#{0};", '€' becomes "&#8364;". Characters up to 255 are
-                            // written as they are.
-                            if (cc > 255)
+                            // With "&#{0};", '€' becomes "&#8364;", a surrogate pair one reference
+                            // for its code point, and the markup characters < > & " references
+                            // too. Other characters up to 255 are written as they are.
+                            if (char.IsHighSurrogate(cc) && i + 1 < cstr.Length && char.IsLowSurrogate(cstr[i + 1]))
+                                str.Append(string.Format(unicode_format, char.ConvertToUtf32(cc, cstr[++i])));
+                            else if (cc > 255 || "<>&\"".IndexOf(cc) >= 0)
                             {
                                 str.Append(string.Format(unicode_format,(int) cc));
                             }
@@ -245,40 +248,40 @@ namespace MSN_Couleur
                 Stack<string> balises = new Stack<string>();
 
                 bool needfermeture = false;
-                // Once one tag is closed, every open tag checked after it is closed too, since
-                // those were opened inside it.
-                if (needfermeture || c == null || !c.Style.Gras)
+                // From the first tag that changes, on or off, every open tag checked after it is
+                // closed too, since those were opened inside it.
+                if (needfermeture || c == null || c.Style.Gras != current.Gras)
+                {
                     if (current.Gras)
-                    {
                         balises.Push(bold_off);
-                        needfermeture = true;
-                    }
-                if (needfermeture || c == null || !c.Style.Italic)
+                    needfermeture = true;
+                }
+                if (needfermeture || c == null || c.Style.Italic != current.Italic)
+                {
                     if (current.Italic)
-                    {
                         balises.Push(italic_off);
-                        needfermeture = true;
-                    }
-                if (needfermeture || c == null || !c.Style.Souligné)
+                    needfermeture = true;
+                }
+                if (needfermeture || c == null || c.Style.Souligné != current.Souligné)
+                {
                     if (current.Souligné)
-                    {
                         balises.Push(underline_off);
-                        needfermeture = true;
-                    }
-                if (needfermeture || c == null || !c.Style.Barré)
+                    needfermeture = true;
+                }
+                if (needfermeture || c == null || c.Style.Barré != current.Barré)
+                {
                     if (current.Barré)
-                    {
                         balises.Push(strike_off);
-                        needfermeture = true;
-                    }
+                    needfermeture = true;
+                }
                 // ColorIndex comparison: a different index or a different colour counts as a
                 // change.
                 if (needfermeture || c == null || c.Style.Back!=current.Back)
+                {
                     if (current.Back.Index!=ColorIndex.COLOR_DEFAULT)
-                    {
                         balises.Push(bgcolor_off);
-                        needfermeture = true;
-                    }
+                    needfermeture = true;
+                }
                 if ((needfermeture || c == null || c.Style.Front != current.Front) && current.Front.Index != ColorIndex.COLOR_DEFAULT)
                 {
                     balises.Push(color_off);
@@ -294,40 +297,40 @@ namespace MSN_Couleur
                 Queue<string> balises = new Queue<string>();
 
                 bool needfermeture = false;
-                // Once one tag is opened, every later tag the new style carries is opened as well,
-                // so they sit inside it.
-                if (c.Style.Gras)
-                    if (needfermeture || current == null || !current.Gras)
-                    {
+                // From the same first change as above, every tag the new style carries is opened,
+                // so the tags closed above come back.
+                if (needfermeture || current == null || c.Style.Gras != current.Gras)
+                {
+                    if (c.Style.Gras)
                         balises.Enqueue(bold_on);
-                        needfermeture = true;
-                    }
-                if (c.Style.Italic)
-                    if (needfermeture  || current == null || !current.Italic)
-                    {
+                    needfermeture = true;
+                }
+                if (needfermeture || current == null || c.Style.Italic != current.Italic)
+                {
+                    if (c.Style.Italic)
                         balises.Enqueue(italic_on);
-                        needfermeture = true;
-                    }
-                if (c.Style.Souligné)
-                    if (needfermeture || current == null || !current.Souligné)
-                    {
+                    needfermeture = true;
+                }
+                if (needfermeture || current == null || c.Style.Souligné != current.Souligné)
+                {
+                    if (c.Style.Souligné)
                         balises.Enqueue(underline_on);
-                        needfermeture = true;
-                    }
-                if (c.Style.Barré)
-                    if (needfermeture || current == null || !current.Barré)
-                    {
+                    needfermeture = true;
+                }
+                if (needfermeture || current == null || c.Style.Barré != current.Barré)
+                {
+                    if (c.Style.Barré)
                         balises.Enqueue(strike_on);
-                        needfermeture = true;
-                    }
-                if (c.Style.Back.Index!=ColorIndex.COLOR_DEFAULT)
-                    if (needfermeture || current == null || c.Style.Back!=current.Back)
-                    {
-                        // With COLOR_RGB and the HTML markup, pure red gives <span
-                        // style="background-color: #FF0000">.
+                    needfermeture = true;
+                }
+                if (needfermeture || current == null || c.Style.Back!=current.Back)
+                {
+                    // With COLOR_RGB and the HTML markup, pure red gives <span
+                    // style="background-color: #FF0000">.
+                    if (c.Style.Back.Index!=ColorIndex.COLOR_DEFAULT)
                         balises.Enqueue(string.Format(bgcolor_on, string.Format(color_code, c.Style.Back.Color.R, c.Style.Back.Color.G, c.Style.Back.Color.B)));
-                        needfermeture = true;
-                    }
+                    needfermeture = true;
+                }
 
                 if (c.Style.Front.Index != ColorIndex.COLOR_DEFAULT)
                     if (needfermeture || current == null || c.Style.Front != current.Front)

@@ -54,8 +54,8 @@ namespace MSN_Couleur
         public virtual EltType SelectedItem
         {
             // Reads from the shared Instance, not from this object, and gives null when the index
-            // is past the end.
-            get { return (instance!=null & instance.Count > selectedindex) ? instance[selectedindex] : null; }
+            // is out of range.
+            get { return (instance != null && selectedindex >= 0 && instance.Count > selectedindex) ? instance[selectedindex] : null; }
         }
 
         protected AItemLister()

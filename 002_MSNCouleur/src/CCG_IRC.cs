@@ -83,16 +83,21 @@ namespace MSN_Couleur
         string ApplyStyle(string code, ref StyledText current, CharType c)
         {
             //Couleur par défaut
-            if (c.Style.Front.isDefault && c.Style.Back.isDefault)
+            bool reset = false;
+            // A colour that returns to default needs the reset code too, since a colour code can
+            // only set a colour.
+            if ((c.Style.Front.isDefault && c.Style.Back.isDefault) || (c.Style.Front.isDefault && !current.Front.isDefault) || (c.Style.Back.isDefault && !current.Back.isDefault))
             {
                 //Changement du code couleur
                 if (c.Style.Front != current.Front || c.Style.Back != current.Back)
                 {
-                    // The reset code clears bold and underline too, so they are set off here to
-                    // let them be switched on again below.
+                    // The reset code clears bold and underline too, so they are set off here, on
+                    // a copy, to let them be switched on again below.
+                    current = current.CloneMe();
                     current.Gras = false;
                     current.Souligné = false;
                     code += "\u000F";//Code défaut
+                    reset = true;
                 }
             }
 
@@ -105,15 +110,16 @@ namespace MSN_Couleur
                 code += "\u001F";
 
             //Avant plan
-            if ((!c.Style.Front.isDefault && c.Style.Front != current.Front)
-                    || (!c.Style.Back.isDefault && c.Style.Back != current.Back))
+            // After a reset the colour that stays is written again.
+            if ((!c.Style.Front.isDefault && (reset || c.Style.Front != current.Front))
+                    || (!c.Style.Back.isDefault && (reset || c.Style.Back != current.Back)))
             {
                 code += "\u0003";
                 code += getColorCode(c.Style.Front, c.Char);
 
                 //Arrière plan
                 //Si couleur différente
-                if (!c.Style.Back.isDefault && c.Style.Back != current.Back)
+                if (!c.Style.Back.isDefault && (reset || c.Style.Back != current.Back))
                 {
                     code += "," + getColorCode(c.Style.Back, c.Char);
                 }

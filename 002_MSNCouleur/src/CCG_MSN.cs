@@ -87,11 +87,14 @@ namespace MSN_Couleur
 		private string ApplyStyle(string code, ref StyledText current, CharType c)
 		{
 			bool shouldReset = false;
-			// With both colours default, "·0" resets everything when no style flag is set;
-			// otherwise "·$" alone clears the colours and the flags are toggled below.
-			if (c.Style.Front.isDefault && c.Style.Back.isDefault)
+			bool colorReset = false;
+			// When a colour returns to default, "·0" resets everything when no style flag is set;
+			// otherwise "·$" alone clears the colours and the flags are toggled below. A colour
+			// that stays is written again below.
+			if ((c.Style.Front.isDefault && c.Style.Back.isDefault) || (c.Style.Front.isDefault && !current.Front.isDefault) || (c.Style.Back.isDefault && !current.Back.isDefault))
 				if (c.Style.Front != current.Front || c.Style.Back != current.Back)
 				{
+					colorReset = true;
 					if (!c.Style.Gras && !c.Style.Italic && !c.Style.Souligné && !c.Style.Barré)
 					{
 						shouldReset = true;
@@ -111,13 +114,13 @@ namespace MSN_Couleur
 				if (c.Style.Barré != current.Barré) code += "·'";
 			}
 
-			if ((!c.Style.Front.isDefault && c.Style.Front != current.Front)
-				|| (!c.Style.Back.isDefault && c.Style.Back != current.Back))
+			if ((!c.Style.Front.isDefault && (colorReset || c.Style.Front != current.Front))
+				|| (!c.Style.Back.isDefault && (colorReset || c.Style.Back != current.Back)))
 			{
 				code += "·$";
-				if (!c.Style.Front.isDefault && c.Style.Front != current.Front)
+				if (!c.Style.Front.isDefault && (colorReset || c.Style.Front != current.Front))
 					code += getColorCode(c.Style.Front, c.Char);
-				if (!c.Style.Back.isDefault && c.Style.Back != current.Back)
+				if (!c.Style.Back.isDefault && (colorReset || c.Style.Back != current.Back))
 					code += "," + getColorCode(c.Style.Back, c.Char);
 			}
 

@@ -70,14 +70,14 @@ namespace MSN_Couleur
         {
             if ((object)c == null && (object)c2 == null)
                 return true;
-            return c.Equals(c2);
+            return (object)c != null && c.Equals(c2);
         }
 
         public static bool operator !=(ColorIndex c, ColorIndex c2)
         {
             if ((object)c == null && (object)c2 == null)
                 return false;
-            return !c.Equals(c2);
+            return (object)c == null || !c.Equals(c2);
         }
 
         public override bool Equals(object obj)

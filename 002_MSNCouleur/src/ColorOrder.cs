@@ -92,12 +92,12 @@ namespace MSN_Couleur
         }
 
         /// <summary>
-        /// Wraps to the first colour after the last; throws if palette is null.
+        /// Wraps to the first colour after the last; with no palette the base gives null.
         /// </summary>
         public override ColorIndex NextColor()
         {
             index_color++;
-            if (index_color >= palette.NbColor)
+            if (palette != null && index_color >= palette.NbColor)
                 index_color = 0;
             base.NextColor();
             return CurrentColor;

@@ -18,7 +18,7 @@ namespace MSN_Couleur
 			for (int k = 0; k < Text.Count; k++)
 			{
 				// Looks for %PSEUDO% one character at a time among non-smiley elements; a mismatch
-				// starts the search again.
+				// starts the search again, from this character when it is a '%'.
 				if (!Text[k].IsSmiley && Text[k].Char[0] == "%PSEUDO%"[psl])
 				{
 					psl++;
@@ -29,7 +29,7 @@ namespace MSN_Couleur
 					}
 				}
 				else
-					psl = 0;
+					psl = (!Text[k].IsSmiley && Text[k].Char[0] == '%') ? 1 : 0;
 			}
 			// A marker at the start leaves only the right-hand part; a line without one is kept
 			// whole as the left part.

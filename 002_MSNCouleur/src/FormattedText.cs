@@ -268,9 +268,8 @@ namespace MSN_Couleur
 		public static FormattedText operator +(FormattedText a, FormattedText b)
 		{
 			if (a == null) return b;
-			// MemberwiseClone is shallow, so without copying its list res shares storage with a;
-			// AddRange below would then also grow a.
-			FormattedText res = ((FormattedText)a.MemberwiseClone());
+			// A copy of a, with its own list and characters, so AddRange below leaves a alone.
+			FormattedText res = new FormattedText(a);
 			if (b != null)
 			{
 				res.AddRange(b);
@@ -288,7 +287,7 @@ namespace MSN_Couleur
 			if (a == null)
 				res = new FormattedText();
 			else
-				res = ((FormattedText)a.MemberwiseClone());
+				res = new FormattedText(a);
 			if (b != null)
 			{
 				res.Add(b);
@@ -305,7 +304,7 @@ namespace MSN_Couleur
 			if (a == null)
 				res = new FormattedText();
 			else
-				res = ((FormattedText)a.MemberwiseClone());
+				res = new FormattedText(a);
 			if (b != null)
 			{
 				res.laststyle = b;
@@ -320,13 +319,13 @@ namespace MSN_Couleur
 		{
 			if (a == null)
 				return new FormattedText(b);
-			FormattedText res = (FormattedText)a.MemberwiseClone();
+			FormattedText res = new FormattedText(a);
 			if (b != null)
 			{
 				FormattedText c = new FormattedText(b);
 				foreach (CharType i in c)
 					if (!i.IsSmiley)
-						i.Style = res.laststyle;
+						i.Style = res.laststyle.CloneMe();
 				c.laststyle = res.laststyle;
 				res += c;
 			}

@@ -78,23 +78,22 @@ namespace MSN_Couleur
                 conv_tab.Add('X', "ᵡ");
                 conv_tab.Add('Y', "Y");
                 conv_tab.Add('Z', "ᶻ");
-                // Digits and the signs below map to subscript forms, not superscript, despite the
-                // class's name.
-                conv_tab.Add('0', "₀");
-                conv_tab.Add('1', "₁");
-                conv_tab.Add('2', "₂");
-                conv_tab.Add('3', "₃");
-                conv_tab.Add('4', "₄");
-                conv_tab.Add('5', "₅");
-                conv_tab.Add('6', "₆");
-                conv_tab.Add('7', "₇");
-                conv_tab.Add('8', "₈");
-                conv_tab.Add('9', "₉");
-                conv_tab.Add('+', "₊");
-                conv_tab.Add('-', "₋");
-                conv_tab.Add('=', "₌");
-                conv_tab.Add('(', "₍");
-                conv_tab.Add(')', "₎");
+                // Digits and the signs below map to superscript forms too.
+                conv_tab.Add('0', "⁰");
+                conv_tab.Add('1', "¹");
+                conv_tab.Add('2', "²");
+                conv_tab.Add('3', "³");
+                conv_tab.Add('4', "⁴");
+                conv_tab.Add('5', "⁵");
+                conv_tab.Add('6', "⁶");
+                conv_tab.Add('7', "⁷");
+                conv_tab.Add('8', "⁸");
+                conv_tab.Add('9', "⁹");
+                conv_tab.Add('+', "⁺");
+                conv_tab.Add('-', "⁻");
+                conv_tab.Add('=', "⁼");
+                conv_tab.Add('(', "⁽");
+                conv_tab.Add(')', "⁾");
                 // The dot maps to a raised dot, the same one used by the upside-down converter.
                 conv_tab.Add('.', "˙");
 

@@ -27,11 +27,13 @@ namespace MSN_Couleur
 
         /// <summary>
         /// MemberwiseClone gives a new object of the same runtime type, so a clone of a derived
-        /// palette stays that derived type.
+        /// palette stays that derived type; a new capacity gives it a list storage of its own.
         /// </summary>
         public PaletteCouleur Clone()
         {
-            return (PaletteCouleur)this.MemberwiseClone();
+            PaletteCouleur clone = (PaletteCouleur)this.MemberwiseClone();
+            clone.Capacity = Capacity + 1;
+            return clone;
         }
 
         #endregion

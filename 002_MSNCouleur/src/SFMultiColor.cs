@@ -43,10 +43,9 @@ namespace MSN_Couleur
             set
             {
                 palette = value;
-                // A palette change reaches the order through the transformer, and only if both
-                // exist.
-                if (transformer != null && transformer.Ordre != null)
-                    transformer.Ordre.Palette = palette;
+                // A palette change reaches the order, which the transformer shares.
+                if (ordre != null)
+                    ordre.Palette = palette;
                 Update();
             }
         }

@@ -39,9 +39,10 @@ namespace MSN_Couleur
 
         public bool Contains(string theme)
         {
-            // Prefix match: a list holding "Animals" reports true for "Ani".
+            // The theme itself or one of its sub-themes: a list holding "Animals\Cats" reports
+            // true for "Animals", not for "Ani".
             foreach (Theme t in this)
-                if (t.Name.StartsWith(theme)) return true;
+                if (t.Name == theme || t.Name.StartsWith(theme + Theme.TREE_SEPARATOR)) return true;
             return false;
         }
 

@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.Reflection;
 using MSN_Couleur;
+using MSN_Couleur.Motif;
 using Lantelix.Translation;
 using Xunit;
 
@@ -55,6 +57,66 @@ namespace MSNCouleur.Tests
 
             string code = CCG_MSN.Inst.Convert(new FormattedText(new string('a', 130)));
             Assert.Equal(new string[] { string.Format(Trans.GetString("ERROR_CODE.max_len"), code.Length, 129) }, CCG_MSN.Inst.LastErrors);
+        }
+
+        static FormattedText Styled(params object[] chars)
+        {
+            FormattedText text = new FormattedText();
+            for (int i = 0; i < chars.Length; i += 2)
+                text.Add(new CharType((string)chars[i], (StyledText)chars[i + 1]));
+            return text;
+        }
+
+        static StyledText Style(bool bold, bool italic)
+        {
+            return new StyledText { Gras = bold, Italic = italic };
+        }
+
+        [Fact]
+        public void TagsStayNestedAndColoursReturnToDefault()
+        {
+            Assert.Equal("<span class='msncouleur'><strong><i>a</i></strong><i>b</i><strong><i>c</i></strong>&#60;&#38;</span>",
+                CCG_HTML.Inst.Convert(Styled("a", Style(true, true), "b", Style(false, true), "c", Style(true, true), "<", new StyledText(), "&", new StyledText())));
+
+            StyledText colours = new StyledText(new ColorIndex(4), new ColorIndex(12));
+            StyledText backOnly = new StyledText(ColorIndex.Default, new ColorIndex(12));
+            Assert.Equal("·$4,12a·0·$,12b·0", CCG_MSN.Inst.Convert(Styled("a", colours, "b", backOnly)));
+            Assert.Equal("\u00034,12a\u000F\u000316,12b\u000F", CCG_IRC.Inst.Convert(Styled("a", colours, "b", backOnly)));
+
+            StyledText bold = new StyledText(new ColorIndex(4), ColorIndex.Default) { Gras = true };
+            CCG_IRC.Inst.Convert(Styled("a", bold, "b", new StyledText()));
+            Assert.True(bold.Gras);
+        }
+
+        [Fact]
+        public void SumsAndClonesKeepTheirOperandsApart()
+        {
+            FormattedText ab = new FormattedText("ab");
+            FormattedText abc = ab + new FormattedText("c");
+            FormattedText abd = ab + new FormattedText("d");
+            FormattedText abx = ab + new CharType("x", new StyledText());
+            FormattedText aby = ab + new CharType("y", new StyledText());
+            Assert.Equal("abc", abc.ToString());
+            Assert.Equal("abx", abx.ToString());
+            FormattedText abcd = abc + "d!";
+            abcd[3].Style.Front = new ColorIndex(4);
+            Assert.True(abcd[4].Style.Front.isDefault && abc.LastStyle.Front.isDefault);
+
+            PaletteCouleurPerso palette = new PaletteCouleurPerso { new ColorIndex(4) };
+            PaletteCouleur clone = palette.Clone();
+            clone.Add(new ColorIndex(7));
+            palette.Add(new ColorIndex(9));
+            Assert.Equal(7, clone[1].Index);
+
+            Assert.False(null == new ColorIndex(4));
+            Assert.True(null != new ColorIndex(4));
+
+            ThemeList themes = new ThemeList { new Theme("Animals\\Cats") };
+            Assert.True(themes.Contains("Animals"));
+            Assert.False(themes.Contains("Ani"));
+
+            typeof(AtomicElement).GetMethod("Add2List", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(CharType) }, null)
+                .Invoke(null, new object[] { new CharType(null, false) });
         }
 
         [Fact]

@@ -100,7 +100,10 @@ namespace MSNCouleur.Tests
                 Window.Click(frm, "butInsertSmiley");
                 CtrlSelectSmiley smileys = Window.Get<CtrlSelectSmiley>(frm, "ctrlSelectSmiley1");
                 Assert.True(smileys.Visible);
+                int index = -1;
+                smileys.SelectSmiley += (sender, i, image, shortcut) => index = i;
                 Window.Raise(smileys, "CtrlSelect_MouseClick", smileys.Controls["pictSmiley1"], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal(1, index);
                 Assert.Equal("a:Db", pseudo.Text);
                 Assert.False(smileys.Visible);
                 Assert.Equal("a:Db", Window.Code(frm));

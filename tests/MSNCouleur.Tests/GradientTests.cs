@@ -62,6 +62,26 @@ namespace MSNCouleur.Tests
         }
 
         [Fact]
+        public void ColourGridShowsWhatIsSelected()
+        {
+            Gui.Run(() =>
+            {
+                using (FrmSelectColor dlg = new FrmSelectColor())
+                {
+                    dlg.Show();
+                    Gui.Pump();
+                    CtrlSelectColor grid = Window.Get<CtrlSelectColor>(dlg, "ctrlSelectColor1");
+                    PictureBox choose = Window.Get<PictureBox>(grid, "pictChooseColor");
+                    Assert.Equal(1, Window.Answer(DialogResult.Cancel, () => Window.Raise(grid, "pictureBox_MouseDown", choose, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0))));
+                    Assert.Equal(BorderStyle.None, choose.BorderStyle);
+
+                    grid.Enabled = false;
+                    Assert.Equal(Window.Get<PictureBox>(grid, "pictSelectColor").Bounds, Window.Get<PictureBox>(grid, "pictDisabled").Bounds);
+                }
+            });
+        }
+
+        [Fact]
         public void SegmentCountFollowsMaxLenAndNbColor()
         {
             SF_Dégradé sf = Gradient("abcdefghijklmnop", 4, 2);

@@ -74,19 +74,38 @@ namespace MSNCouleur.Tests
                 string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
                 Directory.CreateDirectory(folder);
                 FileDownloader downloader = new FileDownloader();
-                downloader.Add(new DownloadedFile(server.Url + "a.txt", Path.Combine(folder, "a.txt")));
+                downloader.Add(new DownloadedFile(server.Url + "chunked.txt", Path.Combine(folder, "a.txt")));
                 downloader.Add(new DownloadedFile(server.Url + "b.txt", Path.Combine(folder, "b.txt")));
                 List<EvtDLPosition> positions = new List<EvtDLPosition>();
                 int size = 0, files = 0;
+                bool totalBelowReceived = false;
                 downloader.OnDownloading += (position, e) => { lock (positions) positions.Add(position); };
-                downloader.OnProgress += progress => { size = Math.Max(size, progress.CurrentSize); files = progress.NbFiles; };
+                downloader.OnProgress += progress => { size = Math.Max(size, progress.CurrentSize); files = progress.NbFiles; totalBelowReceived |= progress.TotalSize < progress.CurrentSize; };
                 downloader.StartDownload();
                 Assert.True(LocalServer.WaitFor(() => positions.Contains(EvtDLPosition.End)));
                 Assert.Equal("Begin,End", string.Join(",", positions));
                 Assert.Equal(2, files);
                 Assert.InRange(size, 2000, 4000);
+                Assert.False(totalBelowReceived);
                 Assert.Equal(LocalServer.Content("/b.txt"), File.ReadAllBytes(Path.Combine(folder, "b.txt")));
                 Assert.All(downloader, file => Assert.Equal(EvtDLState.Success, file.State));
+
+                // The same list started again runs once more, each file once.
+                positions.Clear();
+                downloader.StartDownload();
+                Assert.True(LocalServer.WaitFor(() => positions.Contains(EvtDLPosition.End)));
+                Thread.Sleep(500);
+                Assert.Equal("Begin,End", string.Join(",", positions));
+
+                // A file with no local path fails the batch, which can then start again.
+                FileDownloader nopath = new FileDownloader { new DownloadedFile(server.Url + "e.txt") };
+                Exception refused = null;
+                nopath.OnDownloading += (position, e) => { if (position == EvtDLPosition.Error) refused = e; };
+                nopath.StartDownload();
+                Assert.IsType<ArgumentException>(refused);
+                refused = null;
+                nopath.StartDownload();
+                Assert.IsType<ArgumentException>(refused);
 
                 FileDownloader failing = new FileDownloader();
                 failing.Add(new DownloadedFile(server.Url + "missing", Path.Combine(folder, "missing")));
@@ -105,6 +124,14 @@ namespace MSNCouleur.Tests
                 Assert.Equal(EvtDLState.Failled, missing.State);
                 Assert.NotNull(missing.LastError);
             }
+        }
+
+        [Fact]
+        public void RepeatedPostsAreAnswered()
+        {
+            using (LocalServer server = new LocalServer())
+                for (int i = 0; i < 4; i++)
+                    Assert.Equal("Merci", HTTP.Post(server.Url + "crash.php", "log=" + i));
         }
 
         [Fact]

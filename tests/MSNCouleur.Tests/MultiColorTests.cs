@@ -82,6 +82,7 @@ namespace MSNCouleur.Tests
             Assert.All(Enumerable.Range(0, 20), i => Assert.Contains(random.NextColor().Index, new[] { 4, 7, 8 }));
 
             Assert.Null(new ColorOrderCroissant { Palette = new PaletteCouleurPerso() }.NextColor());
+            Assert.Null(new ColorOrderCroissant().NextColor());
         }
 
         [Fact]
@@ -103,6 +104,16 @@ namespace MSNCouleur.Tests
                 Assert.Equal("·$4a:) ·$7b·0", CCG_MSN.Inst.Convert(sf.Formatted));
                 sf.Transformer = new AlternColorMot();
                 Assert.Equal("·$4a:)·$7 b·0", CCG_MSN.Inst.Convert(sf.Formatted));
+
+                SFMultiColor later = new SFMultiColor();
+                later.Leet = Leeter.ListLeeter[0];
+                later.Suffixe = new StyledText();
+                later.Pseudo = "ab";
+                later.Ordre = new ColorOrderCroissant();
+                later.Palette = palette;
+                later.Transformer = new AlternColorLettre();
+                later.Enabled = true;
+                Assert.Equal("·$4a·$7b·0", CCG_MSN.Inst.Convert(later.Formatted));
             });
         }
     }

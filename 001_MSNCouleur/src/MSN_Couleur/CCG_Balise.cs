@@ -85,7 +85,9 @@ namespace MSN_Couleur
 						for (int x = 0; x < str.Length; ++x)
 						{
 							char c = str[x];
-							if (c > 255)
+							if (char.IsHighSurrogate(c) && x + 1 < str.Length && char.IsLowSurrogate(str[x + 1]))
+								sb.Append(string.Format(unicode_format, char.ConvertToUtf32(c, str[++x])));
+							else if (c > 255 || "<>&\"".IndexOf(c) >= 0)
 								sb.Append(string.Format(unicode_format, (int)c));
 							else
 								sb.Append(c);
@@ -110,32 +112,38 @@ namespace MSN_Couleur
 			{
 				Stack<string> stack_tokens = new Stack<string>();
 				bool modified = false;
-				// Once one tag closes, every inner tag must close too, even if its style is
-				// unchanged, so that tags never cross.
-				if ((modified || c == null || !c.Style.Gras) && current.Gras)
+				// From the first tag that changes, on or off, every inner tag must close too, even
+				// if its style is unchanged, so that tags never cross; the opening pass below
+				// starts from the same tag.
+				if (modified || c == null || c.Style.Gras != current.Gras)
 				{
-					stack_tokens.Push(bold_off);
+					if (current.Gras)
+						stack_tokens.Push(bold_off);
 					modified = true;
 				}
-				if ((modified || c == null || !c.Style.Italic) && current.Italic)
+				if (modified || c == null || c.Style.Italic != current.Italic)
 				{
-					stack_tokens.Push(italic_off);
+					if (current.Italic)
+						stack_tokens.Push(italic_off);
 					modified = true;
 				}
-				if ((modified || c == null || !c.Style.Souligné) && current.Souligné)
+				if (modified || c == null || c.Style.Souligné != current.Souligné)
 				{
-					stack_tokens.Push(underline_off);
+					if (current.Souligné)
+						stack_tokens.Push(underline_off);
 					modified = true;
 				}
-				if ((modified || c == null || !c.Style.Barré) && current.Barré)
+				if (modified || c == null || c.Style.Barré != current.Barré)
 				{
-					stack_tokens.Push(strike_off);
+					if (current.Barré)
+						stack_tokens.Push(strike_off);
 					modified = true;
 				}
 				// Index -2 means no colour was set, so no tag was ever opened for it.
-				if ((modified || c == null || c.Style.Back != current.Back) && current.Back.Index != -2)
+				if (modified || c == null || c.Style.Back != current.Back)
 				{
-					stack_tokens.Push(bgcolor_off);
+					if (current.Back.Index != -2)
+						stack_tokens.Push(bgcolor_off);
 					modified = true;
 				}
 				if (modified || c == null || c.Style.Front != current.Front)
@@ -151,36 +159,36 @@ namespace MSN_Couleur
 			{
 				Queue<string> queue_tokens = new Queue<string>();
 				bool modified = false;
-				if (c.Style.Gras)
-					if (modified || current == null || !current.Gras)
-					{
+				if (modified || current == null || c.Style.Gras != current.Gras)
+				{
+					if (c.Style.Gras)
 						queue_tokens.Enqueue(bold_on);
-						modified = true;
-					}
-				if (c.Style.Italic)
-					if (modified || current == null || !current.Italic)
-					{
+					modified = true;
+				}
+				if (modified || current == null || c.Style.Italic != current.Italic)
+				{
+					if (c.Style.Italic)
 						queue_tokens.Enqueue(italic_on);
-						modified = true;
-					}
-				if (c.Style.Souligné)
-					if (modified || current == null || !current.Souligné)
-					{
+					modified = true;
+				}
+				if (modified || current == null || c.Style.Souligné != current.Souligné)
+				{
+					if (c.Style.Souligné)
 						queue_tokens.Enqueue(underline_on);
-						modified = true;
-					}
-				if (c.Style.Barré)
-					if (modified || current == null || !current.Barré)
-					{
+					modified = true;
+				}
+				if (modified || current == null || c.Style.Barré != current.Barré)
+				{
+					if (c.Style.Barré)
 						queue_tokens.Enqueue(strike_on);
-						modified = true;
-					}
+					modified = true;
+				}
 				if (modified || current == null || c.Style.Back != current.Back)
+				{
 					if (c.Style.Back.Index != -2)
-					{
 						queue_tokens.Enqueue(string.Format(bgcolor_on, string.Format(color_code, c.Style.Back.Color.R, c.Style.Back.Color.G, c.Style.Back.Color.B)));
-						modified = true;
-					}
+					modified = true;
+				}
 				if (modified || current == null || c.Style.Front != current.Front)
 					if (c.Style.Front.Index != -2)
 					{

@@ -46,15 +46,19 @@ namespace MSN_Couleur
 
         private string ApplyStyle(string code, ref StyledText current, CharType c)
         {
-            // An all-default colour pair cannot be written as a colour code. It is expressed with
-            // \x0F, which also clears bold and underline, so those flags are reset to match.
-            if (c.Style.Front.isDefault && c.Style.Back.isDefault)
+            // A colour that returns to default cannot be written as a colour code. It is expressed
+            // with \x0F, which also clears bold and underline, so those flags are reset to match
+            // on a copy, and a colour that stays is written again below.
+            bool reset = false;
+            if ((c.Style.Front.isDefault && c.Style.Back.isDefault) || (c.Style.Front.isDefault && !current.Front.isDefault) || (c.Style.Back.isDefault && !current.Back.isDefault))
             {
                 if (c.Style.Front != current.Front || c.Style.Back != current.Back)
                 {
+                    current = current.CloneMe();
                     current.Gras = false;
                     current.Souligné = false;
                     code += '\x0F';
+                    reset = true;
                 }
             }
             // \x02 and \x1F are toggles, so they are only emitted when the state differs from the
@@ -63,14 +67,14 @@ namespace MSN_Couleur
                 code += '\x02';
             if (c.Style.Souligné != current.Souligné)
                 code += '\x1F';
-            if ((!c.Style.Front.isDefault && c.Style.Front != current.Front)
-                || (!c.Style.Back.isDefault && c.Style.Back != current.Back))
+            if ((!c.Style.Front.isDefault && (reset || c.Style.Front != current.Front))
+                || (!c.Style.Back.isDefault && (reset || c.Style.Back != current.Back)))
             {
                 // The foreground code is always written after \x03. The background is only
                 // appended after a comma when it changed.
                 code += '\x03';
                 code += getColorCode(c.Style.Front, c.Char);
-                if ((!c.Style.Back.isDefault && c.Style.Back != current.Back))
+                if ((!c.Style.Back.isDefault && (reset || c.Style.Back != current.Back)))
                 {
                     code += "," + getColorCode(c.Style.Back, c.Char);
                 }

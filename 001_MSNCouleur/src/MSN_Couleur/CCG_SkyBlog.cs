@@ -69,8 +69,8 @@ namespace MSN_Couleur
         }
 
         /// <summary>
-        /// Tags must nest. Once one tag has to close, flag forces every tag opened after it to
-        /// close too, and the same tags are opened again afterwards.
+        /// Tags must nest. From the first tag that changes, on or off, flag forces every tag
+        /// opened after it to close too, and the same tags are opened again afterwards.
         /// </summary>
         string ApplyStyle(ref StyledText current, CharType c)
         {
@@ -82,19 +82,19 @@ namespace MSN_Couleur
                 System.Collections.Generic.Stack<string> stack_endstyle = new System.Collections.Generic.Stack<string>();
                 bool flag = false;
 
-                if ((flag || c == null || !c.Style.Gras) && current.Gras)
-                { stack_endstyle.Push("[/g]"); flag = true; }
+                if (flag || c == null || c.Style.Gras != current.Gras)
+                { if (current.Gras) stack_endstyle.Push("[/g]"); flag = true; }
 
-                if ((flag || c == null || !c.Style.Italic) && current.Italic)
-                { stack_endstyle.Push("[/i]"); flag = true; }
+                if (flag || c == null || c.Style.Italic != current.Italic)
+                { if (current.Italic) stack_endstyle.Push("[/i]"); flag = true; }
 
-                if ((flag || c == null || !c.Style.Souligné) && current.Souligné)
-                { stack_endstyle.Push("[/s]"); flag = true; }
+                if (flag || c == null || c.Style.Souligné != current.Souligné)
+                { if (current.Souligné) stack_endstyle.Push("[/s]"); flag = true; }
 
 
                 // Index -2 stands for the automatic colour, which gets no tag in either direction.
-                if ((flag || c == null || c.Style.Back != current.Back) && (current.Back.Index != -2))//On oublie -2 (Auto).
-                { stack_endstyle.Push("[/f]"); flag = true; }
+                if (flag || c == null || c.Style.Back != current.Back)
+                { if (current.Back.Index != -2) stack_endstyle.Push("[/f]"); flag = true; }//On oublie -2 (Auto).
 
                 if ((flag || c == null || c.Style.Front != current.Front) && (current.Front.Index != -2))//On oublie -2 (Auto).
                 { stack_endstyle.Push("[/c]"); flag = true; }
@@ -111,18 +111,18 @@ namespace MSN_Couleur
 
                 // The opening order g, i, s, f, c must stay the reverse of the closing order
                 // above.
-                if (c.Style.Gras && (flag || current == null || !current.Gras))
-                { queue_startstyle.Enqueue("[g]"); flag = true; }
+                if (flag || current == null || c.Style.Gras != current.Gras)
+                { if (c.Style.Gras) queue_startstyle.Enqueue("[g]"); flag = true; }
 
-                if (c.Style.Italic && (flag || current == null || !current.Italic))
-                { queue_startstyle.Enqueue("[i]"); flag = true; }
+                if (flag || current == null || c.Style.Italic != current.Italic)
+                { if (c.Style.Italic) queue_startstyle.Enqueue("[i]"); flag = true; }
 
-                if (c.Style.Souligné && (flag || current == null || !current.Souligné))
-                { queue_startstyle.Enqueue("[s]"); flag = true; }
+                if (flag || current == null || c.Style.Souligné != current.Souligné)
+                { if (c.Style.Souligné) queue_startstyle.Enqueue("[s]"); flag = true; }
 
 
-                if ((flag || current == null || c.Style.Back != current.Back) && c.Style.Back.Index != -2)//On oublie -2 (Auto).
-                { queue_startstyle.Enqueue("[f=#" + string.Format("{0:X2}{1:X2}{2:X2}", c.Style.Back.Color.R, c.Style.Back.Color.G, c.Style.Back.Color.B) + "]"); flag = true; }
+                if (flag || current == null || c.Style.Back != current.Back)//On oublie -2 (Auto).
+                { if (c.Style.Back.Index != -2) queue_startstyle.Enqueue("[f=#" + string.Format("{0:X2}{1:X2}{2:X2}", c.Style.Back.Color.R, c.Style.Back.Color.G, c.Style.Back.Color.B) + "]"); flag = true; }
 
                 if ((flag || current == null || c.Style.Front != current.Front) && c.Style.Front.Index != -2)//On oublie -2 (Auto).
                 { queue_startstyle.Enqueue("[c=#" + string.Format("{0:X2}{1:X2}{2:X2}",c.Style.Front.Color.R,c.Style.Front.Color.G,c.Style.Front.Color.B) + "]"); flag = true; }

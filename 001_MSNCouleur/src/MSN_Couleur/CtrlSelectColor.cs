@@ -165,14 +165,15 @@ namespace MSN_Couleur
 
         /// <summary>
         /// SelectIndex clears the dialog button's border through UnSelectIndex, so the border must
-        /// be set after the call.
+        /// be set after the call, and only when the dialog's colour was taken.
         /// </summary>
         private void pictureBox_MouseDown(object sender, MouseEventArgs e)
         {
             if (sender == pictChooseColor)
             {
                 SelectIndex(-1);
-                pictChooseColor.BorderStyle = BorderStyle.FixedSingle;
+                if (selectedindex == -1)
+                    pictChooseColor.BorderStyle = BorderStyle.FixedSingle;
             }
             else if (sender == pictPreviewColor)
                 SelectIndex(-2);
@@ -392,7 +393,7 @@ namespace MSN_Couleur
             // 
             this.pictDisabled.BackColor = System.Drawing.Color.Transparent;
             this.pictDisabled.Image = Properties.Resources.color_disabled;
-            this.pictDisabled.Location = new System.Drawing.Point(64, -48);
+            this.pictDisabled.Location = new System.Drawing.Point(0, 0);
             this.pictDisabled.Name = "pictDisabled";
             this.pictDisabled.Size = new System.Drawing.Size(145, 129);
             this.pictDisabled.TabIndex = 73;

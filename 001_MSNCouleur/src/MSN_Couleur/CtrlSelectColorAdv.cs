@@ -91,6 +91,7 @@ namespace MSN_Couleur
             // If the dialog returns no ColorIndex, the current selection is kept.
             if (c.SelectedColor != null)
                 SelectColorIndex(c.SelectedColor);
+            c.Dispose();
         }
         public static Color getColorFromIndex(int index)
         {

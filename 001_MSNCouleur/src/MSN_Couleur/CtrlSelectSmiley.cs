@@ -255,7 +255,8 @@ namespace MSN_Couleur
             PictureBox picture = sender as PictureBox;
             if (picture != null && this.SelectSmiley != null)
             {
-                this.SelectSmiley(this, this.lstSmiley.Images.IndexOfKey(picture.Tag.ToString()), picture.Image, picture.Tag.ToString());
+                // The image keys are the box numbers; Tag holds the shortcut.
+                this.SelectSmiley(this, this.lstSmiley.Images.IndexOfKey(Array.IndexOf(CtrlSelectSmiley.PictList, picture).ToString()), picture.Image, picture.Tag.ToString());
             }
         }
     }

@@ -284,8 +284,8 @@ namespace MSN_Couleur
 		}
 
 		/// <summary>
-		/// Matching is by name prefix. A theme "A" matches a stored "A\B", so parent themes include
-		/// their sub-themes.
+		/// Matching is by name or path prefix. A theme "A" matches a stored "A\B", so parent themes
+		/// include their sub-themes, but not a stored "AB".
 		/// </summary>
 		public bool Contains(Theme theme)
 		{
@@ -295,7 +295,7 @@ namespace MSN_Couleur
 		public bool Contains(string theme)
 		{
 			foreach (Theme th in this)
-				if (th.Name.StartsWith(theme))
+				if (th.Name == theme || th.Name.StartsWith(theme + Theme.TREE_SEPARATOR))
 					return true;
 			return false;
 		}

@@ -237,13 +237,13 @@ namespace MSN_Couleur
         #endregion
 
         /// <summary>
-        /// MemberwiseClone copies only the list's fields, so the result and a may share the same
-        /// backing storage and CharType objects; if a is null, b itself is returned.
+        /// The result is a copy of a, with its own list and characters, so a is left alone; if a
+        /// is null, b itself is returned.
         /// </summary>
         public static FormattedText operator +(FormattedText a, FormattedText b)
         {
             if (a == null) return b;
-            FormattedText retFormattedText = a.MemberwiseClone() as FormattedText;
+            FormattedText retFormattedText = new FormattedText(a);
 
             if (b != null)
             {
@@ -259,7 +259,7 @@ namespace MSN_Couleur
             FormattedText retFormattedText;
 
             if (a == null) retFormattedText = new FormattedText();
-            else retFormattedText = a.MemberwiseClone() as FormattedText;
+            else retFormattedText = new FormattedText(a);
 
             if (b != null)
             {
@@ -273,7 +273,7 @@ namespace MSN_Couleur
             FormattedText retFormattedText;
 
             if (a == null) retFormattedText = new FormattedText();
-            else retFormattedText = a.MemberwiseClone() as FormattedText;
+            else retFormattedText = new FormattedText(a);
 
             if (b != null)
             {
@@ -287,7 +287,7 @@ namespace MSN_Couleur
             // Plain characters parsed from b take a's LastStyle in place of their own, which
             // discards any formatting inside b.
             if (a == null) return new FormattedText(b);
-            FormattedText retFormattedText = a.MemberwiseClone() as FormattedText;
+            FormattedText retFormattedText = new FormattedText(a);
 
             if (b != null)
             {
@@ -295,7 +295,7 @@ namespace MSN_Couleur
                 foreach (CharType ct in ft)
                 {
                     if (!ct.IsSmiley)
-                        ct.Style = retFormattedText.laststyle;
+                        ct.Style = retFormattedText.laststyle.CloneMe();
                 }
                 ft.laststyle = retFormattedText.laststyle;
                 retFormattedText += ft;

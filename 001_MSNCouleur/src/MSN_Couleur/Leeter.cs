@@ -107,7 +107,7 @@ namespace MSN_Couleur
             if (message >= 'A' && message <= 'Z' && conv_tab.ContainsKey((char)(message - 'A' + 'a')))
                 return conv_tab[(char)(message - 'A' + 'a')];
             if (message >= 'a' && message <= 'z' && conv_tab.ContainsKey((char)(message - 'a' + 'A')))
-                return conv_tab[(char)(message - 'z' + 'A')];
+                return conv_tab[(char)(message - 'a' + 'A')];
             return message.ToString();
         }
     }

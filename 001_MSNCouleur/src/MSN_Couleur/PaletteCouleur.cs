@@ -43,11 +43,11 @@ namespace MSN_Couleur
             : base (clone) { }
 
         /// <summary>
-        /// A shallow copy: the clone shares the list's internal storage with the original, so
-        /// adding to one affects the other.
+        /// A copy of the same type; a new capacity gives it a list storage of its own, so adding
+        /// to one does not affect the other.
         /// </summary>
         public PaletteCouleur Clone()
-        { return (PaletteCouleur)MemberwiseClone(); }
+        { PaletteCouleur clone = (PaletteCouleur)MemberwiseClone(); clone.Capacity = Capacity + 1; return clone; }
 
         public override string ToString()
         { return Name; }
@@ -168,7 +168,7 @@ namespace MSN_Couleur
                 63, 56, 47, 38, 29, 20,
                 21, 30, 39, 48, 57, 64,
                 65, 58, 49, 40, 31, 22,
-                23, 32, 40, 50, 59, 66, 
+                23, 32, 41, 50, 59, 66, 
                 67, 60, 51, 42, 33, 24});
         }
 

@@ -54,13 +54,13 @@ namespace MSN_Couleur
         public PaletteCouleur Palette
         {
             get { return palette; }
-            // The palette is pushed down through the transformer to its order; if no transformer
+            // The palette is pushed down to the order, which the transformer shares; if no order
             // is set it is only stored here, and Ordre copies it later.
             set
             {
                 palette = value;
-                if (transformer != null && transformer.Ordre != null) 
-                    transformer.Ordre.Palette = palette;
+                if (ordre != null) 
+                    ordre.Palette = palette;
                 Update();
             }
         }

@@ -103,11 +103,13 @@ namespace MSN_Couleur
         private string ApplyStyle(string code, ref StyledText current, CharType c)
         {
             bool skipsomething = false;
+            bool colorreset = false;
             // Returning to a default colour needs a reset: "·0" when no text style remains, else
-            // "·$".
+            // "·$". Either clears both colours, so a colour that stays is written again below.
             if ((c.Style.Front.isDefault && c.Style.Front != current.Front)
                 || (c.Style.Back.isDefault && c.Style.Back != current.Back))
             {
+                colorreset = true;
                 if (!c.Style.Gras && !c.Style.Italic && !c.Style.Souligné && !c.Style.Barré)
                 {
                         skipsomething = true;
@@ -132,17 +134,17 @@ namespace MSN_Couleur
                     code += "·'";
             }
 
-            if ((!c.Style.Front.isDefault && c.Style.Front != current.Front)
-                || (!c.Style.Back.isDefault && c.Style.Back != current.Back))
+            if ((!c.Style.Front.isDefault && (colorreset || c.Style.Front != current.Front))
+                || (!c.Style.Back.isDefault && (colorreset || c.Style.Back != current.Back)))
             {
                 code += "·$";
-                if (!c.Style.Front.isDefault && c.Style.Front != current.Front)
+                if (!c.Style.Front.isDefault && (colorreset || c.Style.Front != current.Front))
                     code += getColorCode(
                         c.Style.Front,
                         (c.Char.Length > 0 ? (c.Char[0] >= '0' && c.Char[0] <= '9') : false)
                         );
-                if (!c.Style.Back.isDefault && c.Style.Back != current.Back)
-                    code += "," + getColorCode(c.Style.Back, false);
+                if (!c.Style.Back.isDefault && (colorreset || c.Style.Back != current.Back))
+                    code += "," + getColorCode(c.Style.Back, (c.Char.Length > 0 ? (c.Char[0] >= '0' && c.Char[0] <= '9') : false));
             }
 
             // The current style is the object itself, not a copy.

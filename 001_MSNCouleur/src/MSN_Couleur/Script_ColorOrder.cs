@@ -74,7 +74,7 @@ namespace MSN_Couleur
             // Incremented before the base call, so from -1 the first colour is index 0.
             index_color++;
             base.NextColor();
-            if (index_color >= palette.NbColor)
+            if (palette != null && index_color >= palette.NbColor)
                 index_color = 0;
             return CurrentColor;
         }

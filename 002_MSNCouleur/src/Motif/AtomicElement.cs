@@ -52,12 +52,12 @@ namespace MSN_Couleur.Motif
         }
 
         /// <summary>
-        /// Single-character elements are skipped; only sequences of two or more characters go into
-        /// the tree.
+        /// Single-character elements and a missing header are skipped; only sequences of two or
+        /// more characters go into the tree.
         /// </summary>
         static private void Add2List(CharType element)
         {
-            if (element.Char.Length > 1)
+            if (element.Char != null && element.Char.Length > 1)
             {
                 List.AddString(element.Char, element);
             }

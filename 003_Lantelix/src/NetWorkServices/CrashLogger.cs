@@ -229,9 +229,8 @@ namespace Lantelix.NetWorkServices
                 {
                     // The file is overwritten each time with the full log, and any IO error is
                     // ignored.
-                    TextWriter w = new StreamWriter(filename, false);
-                    w.Write(log);
-                    w.Close();
+                    using (TextWriter w = new StreamWriter(filename, false))
+                        w.Write(log);
                 }
                 catch (Exception)
                 { }

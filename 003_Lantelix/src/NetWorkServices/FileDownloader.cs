@@ -313,7 +313,8 @@ namespace Lantelix.NetWorkServices
             // The long byte counts are cast to int, so totals over about 2 GB wrap to negative
             // values.
             progress.CurrentSize = last_size + (int)e.BytesReceived;
-            progress.TotalSize = last_size + (int)e.TotalBytesToReceive;
+            // A server that sends no length reports -1; the bytes received so far stand for it.
+            progress.TotalSize = last_size + (int)Math.Max(e.TotalBytesToReceive, e.BytesReceived);
             if (OnProgress != null)
                 OnProgress(progress);
         }
@@ -353,11 +354,15 @@ namespace Lantelix.NetWorkServices
             {
                 progress.CurrentFiles = current_idx;
                 DownloadedFile df = this[current_idx];
-                // The handlers are added on every run, so starting the same list again fires each
-                // event once more per earlier run.
+                // The handlers are removed before they are added, so starting the same list again
+                // fires each event once.
+                df.OnDownloadProgressChanged -= new DownloadProgressChangedEventHandler(df_OnDownloadProgressChanged);
+                df.OnDownloadFileCompleted -= new AsyncCompletedEventHandler(df_OnDownloadFileCompleted);
                 df.OnDownloadProgressChanged += new DownloadProgressChangedEventHandler(df_OnDownloadProgressChanged);
                 df.OnDownloadFileCompleted += new AsyncCompletedEventHandler(df_OnDownloadFileCompleted);
-                df.DownloadAsync();
+                // A file that can't start (no local path, malformed url) ends as a failed download.
+                try { df.DownloadAsync(); }
+                catch (Exception ex) { df_OnDownloadFileCompleted(df, new AsyncCompletedEventArgs(ex, false, null)); }
             }
             else
             {

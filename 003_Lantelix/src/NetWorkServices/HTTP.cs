@@ -49,6 +49,8 @@ namespace Lantelix.NetWorkServices
             if (resp == null) return null;
             StreamReader sr = new StreamReader(resp.GetResponseStream());
             m_text = sr.ReadToEnd();
+            sr.Close();
+            resp.Close();
             return m_text;
         }
        

@@ -22,7 +22,7 @@ namespace Lantelix.Translation
 			Add("FrmCrashLogger.label2.Text","Do you want to send this report to the developer so he can improve this program?");
 			Add("FrmCrashLogger.label3.Text","Your nickname:");
 			Add("FrmCrashLogger.label4.Text","Your email:");
-			Add("FrmCrashLogger.label5.Text","You can also specify your name and email address if you wish to allow the developer to contact you:}");
+			Add("FrmCrashLogger.label5.Text","You can also specify your name and email address if you wish to allow the developer to contact you:");
 	 	}
 	 }
 }

@@ -118,6 +118,8 @@ namespace MSN_Couleur.Graphic
         }
         public void Clear()
         {
+            foreach (RichTextBox rtb in lstitem)
+                rtb.Dispose();
             tableLayoutPanel1.Controls.Clear();
             lstitem.Clear();
             Select(-1);

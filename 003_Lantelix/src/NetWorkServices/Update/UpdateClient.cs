@@ -13,6 +13,7 @@ using Lantelix.NetWorkServices.Update;
 using Lantelix.Translation;
 using Lantelix.DataManager;
 using System.Threading;
+using System.Runtime.InteropServices;
 
 namespace Lantelix.NetWorkServices.Update
 {
@@ -40,6 +41,7 @@ namespace Lantelix.NetWorkServices.Update
         public event DelDLCheckEvent OnDeletingOldFiles;
         public event DelDLCheckEvent OnInstall;
         private readonly string UPDATE_LOG_PATH = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "updatelog.txt");
+        private readonly string UPDATE_FOLDER = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
         private readonly string current_appli = Application.ProductName;
         private readonly string current_lang = Thread.CurrentThread.CurrentCulture.Name;
 
@@ -308,10 +310,20 @@ namespace Lantelix.NetWorkServices.Update
             return true;
         }
 
+        [DllImport("mscoree.dll", CharSet = CharSet.Unicode)]
+        private static extern bool StrongNameSignatureVerificationEx(string wszFilePath, bool fForceVerification, ref bool pfWasVerified);
+
         private bool ExecuteDLL(bool user_agree, string tmpfile)
         {
             try
             {
+                // Only an auto-updater whose strong-name signature holds and whose key is this
+                // library's own is run.
+                bool verified = false;
+                byte[] key = Assembly.GetExecutingAssembly().GetName().GetPublicKey();
+                if (key == null || key.Length == 0 || !StrongNameSignatureVerificationEx(tmpfile, true, ref verified)
+                    || !key.SequenceEqual(AssemblyName.GetAssemblyName(tmpfile).GetPublicKey() ?? new byte[0]))
+                    throw new Exception("<UpdateClient> The auto-updater is not signed by this library's publisher");
                 Assembly ass = Assembly.LoadFrom(tmpfile);
                 Type au = ass.GetType("Lantelix.NetWorkServices.Update.AutoUpdater", true, false);
                 IAutoUpdater iau = (IAutoUpdater)Activator.CreateInstance(au);
@@ -338,6 +350,13 @@ namespace Lantelix.NetWorkServices.Update
             lsttempfile = new List<KeyValuePair<string, IUpdatedFile>>();
             foreach (IUpdatedFile a in iupdateinfo.UpdatedFileList())
             {
+                // An update replaces the program's own files: a target outside its folder stops it.
+                if (!Path.GetFullPath(FullFileName(a)).StartsWith(UPDATE_FOLDER, StringComparison.OrdinalIgnoreCase))
+                {
+                    if (OnInstall != null)
+                        OnInstall(EvtDLPosition.Error, new Exception("<UpdateClient> " + FullFileName(a) + " is outside " + UPDATE_FOLDER));
+                    return;
+                }
                 string tempfilestring = TempFileGen.getNewTempFile("update");
                 lsttempfile.Add(new KeyValuePair<string, IUpdatedFile>(tempfilestring, a));
                 fd.Add(new DownloadedFile(a.Url, tempfilestring));
@@ -376,9 +395,10 @@ namespace Lantelix.NetWorkServices.Update
         {
             if (OnInstallingNewFiles != null)
                 OnInstallingNewFiles(EvtDLPosition.Begin, null);
+            StreamWriter sw = null;
             try
             {
-                StreamWriter sw = new StreamWriter(UPDATE_LOG_PATH);
+                sw = new StreamWriter(UPDATE_LOG_PATH);
                 foreach (KeyValuePair<string, IUpdatedFile> a in lsttempfile)
                 {
                     string tempfile = a.Key;
@@ -407,6 +427,9 @@ namespace Lantelix.NetWorkServices.Update
             }
             catch (Exception e)
             {
+                // The backups moved so far stay listed for DeleteOldFiles.
+                if (sw != null)
+                    sw.Close();
                 if (OnInstallingNewFiles != null)
                     OnInstallingNewFiles(EvtDLPosition.Error, e);
 
