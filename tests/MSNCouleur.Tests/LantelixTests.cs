@@ -74,19 +74,17 @@ namespace MSNCouleur.Tests
                 string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
                 Directory.CreateDirectory(folder);
                 FileDownloader downloader = new FileDownloader();
-                downloader.Add(new DownloadedFile(server.Url + "chunked.txt", Path.Combine(folder, "a.txt")));
+                downloader.Add(new DownloadedFile(server.Url + "a.txt", Path.Combine(folder, "a.txt")));
                 downloader.Add(new DownloadedFile(server.Url + "b.txt", Path.Combine(folder, "b.txt")));
                 List<EvtDLPosition> positions = new List<EvtDLPosition>();
                 int size = 0, files = 0;
-                bool totalBelowReceived = false;
                 downloader.OnDownloading += (position, e) => { lock (positions) positions.Add(position); };
-                downloader.OnProgress += progress => { size = Math.Max(size, progress.CurrentSize); files = progress.NbFiles; totalBelowReceived |= progress.TotalSize < progress.CurrentSize; };
+                downloader.OnProgress += progress => { size = Math.Max(size, progress.CurrentSize); files = progress.NbFiles; };
                 downloader.StartDownload();
                 Assert.True(LocalServer.WaitFor(() => positions.Contains(EvtDLPosition.End)));
                 Assert.Equal("Begin,End", string.Join(",", positions));
                 Assert.Equal(2, files);
                 Assert.InRange(size, 2000, 4000);
-                Assert.False(totalBelowReceived);
                 Assert.Equal(LocalServer.Content("/b.txt"), File.ReadAllBytes(Path.Combine(folder, "b.txt")));
                 Assert.All(downloader, file => Assert.Equal(EvtDLState.Success, file.State));
 

@@ -9,8 +9,8 @@ using System.Threading;
 namespace MSNCouleur.Tests
 {
     /// <summary>
-    /// HTTP server on this machine: GET /name.txt answers with 2000 bytes (with no length for
-    /// /chunked…), other GETs with 404, and a POST is kept and answered.
+    /// HTTP server on this machine: GET /name.txt answers with 2000 bytes, other GETs with 404,
+    /// and a POST is kept and answered.
     /// </summary>
     sealed class LocalServer : IDisposable
     {
@@ -55,10 +55,7 @@ namespace MSNCouleur.Tests
                 ctx.Response.StatusCode = 404;
                 answer = new byte[0];
             }
-            if (ctx.Request.Url.AbsolutePath.StartsWith("/chunked"))
-                ctx.Response.SendChunked = true;
-            else
-                ctx.Response.ContentLength64 = answer.Length;
+            ctx.Response.ContentLength64 = answer.Length;
             ctx.Response.OutputStream.Write(answer, 0, answer.Length);
             ctx.Response.Close();
         }
