@@ -33,22 +33,21 @@ namespace Lantelix.NetWorkServices
             // The body is written before GetResponse is called; the request stream must be closed
             // first or the request is never sent.
             WebRequest req = WebRequest.Create(URI);
-            req.ContentType = "application/x-www-form-urlencoded"; ;
+            req.ContentType = "application/x-www-form-urlencoded";
             req.Method = "POST";
             // ASCII is enough only because EscapeString has already turned every other character
             // into %XX escapes.
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(Parameters);
+            byte[] bytes = Encoding.ASCII.GetBytes(Parameters);
             req.ContentLength = bytes.Length;
-            System.IO.Stream os = req.GetRequestStream();
+            Stream os = req.GetRequestStream();
             os.Write(bytes, 0, bytes.Length); //Push it out there
             os.Close();
-            string m_text=null;
             WebResponse resp = req.GetResponse();
             // A non-success HTTP status makes GetResponse throw instead of returning, so callers
             // must catch WebException.
             if (resp == null) return null;
             StreamReader sr = new StreamReader(resp.GetResponseStream());
-            m_text = sr.ReadToEnd();
+            string m_text = sr.ReadToEnd();
             sr.Close();
             resp.Close();
             return m_text;

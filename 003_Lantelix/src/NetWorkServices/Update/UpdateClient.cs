@@ -285,11 +285,11 @@ namespace Lantelix.NetWorkServices.Update
 
         private bool DLAndExecuteDLL(bool user_agree)
         {
-            string authorLink = iupdateinfo.AutoUpdaterLink();
-            if (authorLink != null && authorLink != "")
+            string autoUpdaterLink = iupdateinfo.AutoUpdaterLink();
+            if (autoUpdaterLink != null && autoUpdaterLink != "")
             {
                 string tmpfile = TempFileGen.getNewTempFile();
-                DownloadedFile df = new DownloadedFile(authorLink, tmpfile);
+                DownloadedFile df = new DownloadedFile(autoUpdaterLink, tmpfile);
                 if (OnDownloadingDLLUpdater != null)
                     OnDownloadingDLLUpdater(EvtDLPosition.Begin, null);
 
