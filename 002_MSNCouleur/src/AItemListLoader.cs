@@ -17,7 +17,7 @@ namespace MSN_Couleur
         /// Static, so there is one logger per constructed generic type, shared by all its
         /// instances.
         /// </summary>
-        static protected CrashLogger logger =(CrashLogger) null;
+        static protected CrashLogger logger = null;
         static public CrashLogger Logger
         {
             get { return logger; }

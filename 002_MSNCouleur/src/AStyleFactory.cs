@@ -18,8 +18,8 @@ namespace MSN_Couleur
         public event StyleFactoryModifyDelegate OnModify
         {
             
-            add { this.onModify = (StyleFactoryModifyDelegate)System.Delegate.Combine(this.onModify, value); }
-            remove { this.onModify = (StyleFactoryModifyDelegate)System.Delegate.Remove(this.onModify, value); }
+            add { onModify += value; }
+            remove { onModify -= value; }
         }
 
         #region variable

@@ -52,7 +52,7 @@ namespace MSN_Couleur
         private const string REGEX_ALPHABET = "{:(?<Group>[^-]+)(-(?<Header>.+))?:}(?<Lettres>.*)";
 
         protected AlphabetListMaker()
-            : base("alphabet.txt")
+            : base(Config.AlphabetFile)
         { }
 
         protected override void ParseLine(int numline, string str)

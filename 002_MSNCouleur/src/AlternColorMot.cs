@@ -26,9 +26,9 @@ namespace MSN_Couleur
 
         public override ColorIndex ColorNext(FormattedText text, int position, StyledText defaut)
         {
-            CharType CHAR = text[position];
+            CharType c = text[position];
             // A null Char throws here.
-            if (CHAR.IsSmiley || CHAR.Char.Trim() == "")
+            if (c.IsSmiley || c.Char.Trim() == "")
             {
                 if (!changecolor)
                 {
@@ -38,7 +38,7 @@ namespace MSN_Couleur
             }
             else
                 changecolor = false;//une même couleur
-            return ColorNext(CHAR, defaut);
+            return ColorNext(c, defaut);
         }
     }
 }

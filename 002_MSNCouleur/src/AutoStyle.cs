@@ -6,7 +6,7 @@ namespace MSN_Couleur
     public class AutoStyle : DecoListPredefinit<AutoStyle>
     {
         public AutoStyle()
-            : base("style.txt")
+            : base(Config.StyleFile)
         { }
     }
 }

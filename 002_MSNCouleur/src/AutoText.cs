@@ -55,7 +55,7 @@ namespace MSN_Couleur
 				{
 					// Number of gradient segments per character; 3 segments over 6 characters
 					// gives 0.5.
-					float step = (float)nbdegrad / (float)(text.Count == 0 ? 0 : text.Count);
+					float step = (float)nbdegrad / text.Count;
 
 					int nextlimitdg = 0;
 					string dgcumulator = "";
@@ -109,18 +109,18 @@ namespace MSN_Couleur
 		public static AutoText Parse(string line, CrashLogger logger)
 		{
 			AutoText nw = new AutoText();
-			MatchCollection rgx_line_mathes = rgx_line.Matches(line);
-			if (rgx_line_mathes.Count == 0) return null; //ce n'est pas une ligne valides.
-			for (int i = 0; i < rgx_line_mathes.Count; i++)
+			MatchCollection rgx_line_matches = rgx_line.Matches(line);
+			if (rgx_line_matches.Count == 0) return null; //ce n'est pas une ligne valides.
+			for (int i = 0; i < rgx_line_matches.Count; i++)
 			{
-				Match m = rgx_line_mathes[i];
+				Match m = rgx_line_matches[i];
 				int startindex = m.Index + m.Length;
 				int endindex;
 				//le contenu s'arrete à la fin de ligne si i est le dernier elem
-				if (i == rgx_line_mathes.Count - 1)
+				if (i == rgx_line_matches.Count - 1)
 					endindex = line.Length;
 				else
-					endindex = rgx_line_mathes[i + 1].Index;
+					endindex = rgx_line_matches[i + 1].Index;
 				string text = line.Substring(startindex, endindex - startindex);
 				char cat = m.Groups["cat"].Value[0];
 				switch (cat)

@@ -19,10 +19,10 @@ namespace MSN_Couleur
 			{
 				// Looks for %PSEUDO% one character at a time among non-smiley elements; a mismatch
 				// starts the search again, from this character when it is a '%'.
-				if (!Text[k].IsSmiley && Text[k].Char[0] == "%PSEUDO%"[psl])
+				if (!Text[k].IsSmiley && Text[k].Char[0] == Config.TextSplitter[psl])
 				{
 					psl++;
-					if (psl == "%PSEUDO%".Length)
+					if (psl == Config.TextSplitter.Length)
 					{
 						Decoelement = k - psl + 1;
 						break;
@@ -34,9 +34,9 @@ namespace MSN_Couleur
 			// A marker at the start leaves only the right-hand part; a line without one is kept
 			// whole as the left part.
 			if (Decoelement == 0)
-				Add(new DualText(null, Text.GetRange("%PSEUDO%".Length)));
+				Add(new DualText(null, Text.GetRange(Config.TextSplitter.Length)));
 			else if (Decoelement >= 0)
-				Add(new DualText(Text.GetRange(0, Decoelement), Text.GetRange(Decoelement + "%PSEUDO%".Length)));
+				Add(new DualText(Text.GetRange(0, Decoelement), Text.GetRange(Decoelement + Config.TextSplitter.Length)));
 			else
 				Add(new DualText(Text, null));
 		}

@@ -79,7 +79,7 @@ namespace MSN_Couleur
         }
         #endregion
 
-        #region public FormatString getText(FormatString text)
+        #region public FormattedText getText(FormattedText text)
         public FormattedText getText(FormattedText text)
         {
             return this.text.Text(text);

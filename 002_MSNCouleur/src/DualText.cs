@@ -34,7 +34,7 @@ namespace MSN_Couleur
         }
         #endregion
 
-        #region public Dual_String(FormatString before, FormatString after)
+        #region public DualText(FormattedText before, FormattedText after)
         public DualText(FormattedText before, FormattedText after)
         {
             this.Before = before;
@@ -42,7 +42,7 @@ namespace MSN_Couleur
         }
         #endregion
 
-        #region public Dual_String(string before, string after)
+        #region public DualText(string before, string after)
         public DualText(string before, string after)
         {
             Before = new FormattedText(before);
@@ -50,7 +50,7 @@ namespace MSN_Couleur
         }
         #endregion
 
-        #region public FormatString Text(FormatString center)
+        #region public FormattedText Text(FormattedText center)
         public FormattedText Text(FormattedText center)
         {
             // Always a new FormattedText, so the result can be changed without touching before and
@@ -59,7 +59,7 @@ namespace MSN_Couleur
         }
         #endregion
 
-        #region public FormatString Text(string center)
+        #region public FormattedText Text(string center)
         public FormattedText Text(string center)
         {
             // Returns the concatenation directly, without the extra copy made by the other

@@ -6,7 +6,7 @@ namespace MSN_Couleur
     public class MotifListMaker<T> : AItemListLoader<T, CharType> where T : MotifListMaker<T>, new()
     {
 
-        protected MotifListMaker() : base("motif.txt") { }
+        protected MotifListMaker() : base(Config.MotifFile) { }
 
         protected override void ParseLine(int numline, string str)
         {

@@ -19,7 +19,7 @@ namespace MSN_Couleur
         /// Copies the entries of the given palette into a new list, so later adds and removes on
         /// either palette do not affect the other.
         /// </summary>
-        public PaletteCouleur( PaletteCouleur clone ) : base((IEnumerable<ColorIndex>)clone) { }
+        public PaletteCouleur( PaletteCouleur clone ) : base(clone) { }
 
         #endregion
 

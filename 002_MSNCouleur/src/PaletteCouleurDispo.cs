@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MSN_Couleur;
 
 namespace MSN_Couleur
 {

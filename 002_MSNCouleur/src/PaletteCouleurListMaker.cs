@@ -16,7 +16,7 @@ namespace MSN_Couleur
         /// </summary>
         private const string REGEX_PALETTECOULEUR = "{:(?<Name>\\w+):}\\s*(?<Color>(((#[0-9a-fA-F]{6})|(\\d{1,2}))\\s*(,\\s*)?)*)";
 
-        protected PaletteCouleurListMaker() : base("palette_couleur.txt") { }
+        protected PaletteCouleurListMaker() : base(Config.PaletteCouleurFile) { }
 
         /// <summary>
         /// Builds one palette from each matching line and logs any other line, keeping it out of

@@ -17,9 +17,9 @@ namespace MSN_Couleur
         /// Target length, in characters of the messenger code for the styled nickname plus suffixe,
         /// that the segment search tries to stay under.
         /// </summary>
-        int maxlen = 128;
+        int maxlen = Config.MAX_LEN;
         bool enablenomaxlen = false;
-        int nbcolor = 10;
+        int nbcolor = Config.DEFAULT_NB_COLOR;
         bool enablenbcolor = false;
         bool decodegrade = true;
         /// <summary>
@@ -247,7 +247,7 @@ namespace MSN_Couleur
                 FormattedText nextpseudo = newformatpseudo;
 
                 //Ajout de segments tant que la taille Maxi n'est pas atteinte
-                while (PseudoLenght(nextpseudo) < MaxLen && nbcolornew < nextpseudo.Count)
+                while (PseudoLength(nextpseudo) < MaxLen && nbcolornew < nextpseudo.Count)
                 {
                     // Keeps the last count that was under MaxLen while trying one more, capped at
                     // one segment per character.
@@ -260,12 +260,12 @@ namespace MSN_Couleur
                 if (object.ReferenceEquals(nextpseudo, newformatpseudo))
                 {
                     // Stops at one segment even if that is still over MaxLen.
-                    while (PseudoLenght(newformatpseudo) > MaxLen && nbcolornew > 1)
+                    while (PseudoLength(newformatpseudo) > MaxLen && nbcolornew > 1)
                     {
                         newformatpseudo = ColoredPseudo(--nbcolornew, colored_pseudo, front1, front2, back1, back2);
                     }
                 }
-                else if (PseudoLenght(nextpseudo) <= MaxLen)
+                else if (PseudoLength(nextpseudo) <= MaxLen)
                 {
                     // The last count tried fits exactly at MaxLen or under, so it is kept.
                     newformatpseudo = nextpseudo;
@@ -278,12 +278,10 @@ namespace MSN_Couleur
             Formatted=newformatpseudo;
         }
 
-        int PseudoLenght(FormattedText pseudo)
+        int PseudoLength(FormattedText pseudo)
         {
-            int len;
             // Length is measured in the MSN code, whatever output generator is chosen later.
-            len = CCG_MSN.Inst.Convert(pseudo + suffixe).Length;
-            return len;
+            return CCG_MSN.Inst.Convert(pseudo + suffixe).Length;
         }
 
         /// <summary>
@@ -369,8 +367,8 @@ namespace MSN_Couleur
                     g = numero_segment * (cfront2.Color.G - cfront1.Color.G) / (nbcolor - 1) + cfront1.Color.G;
                     b = numero_segment * (cfront2.Color.B - cfront1.Color.B) / (nbcolor - 1) + cfront1.Color.B;
 
-                    // -1 marks a colour with no palette index, built only from RGB.
-                    front = new ColorIndex(System.Drawing.Color.FromArgb(r, g, b),-1);
+                    // COLOR_PERSO marks a colour with no palette index, built only from RGB.
+                    front = new ColorIndex(System.Drawing.Color.FromArgb(r, g, b), ColorIndex.COLOR_PERSO);
                 }
                 //Couleur du segment en arrière plan
                 if(cback1==cback2)
@@ -381,7 +379,7 @@ namespace MSN_Couleur
                     g = numero_segment * (cback2.Color.G - cback1.Color.G) / (nbcolor - 1) + cback1.Color.G;
                     b = numero_segment * (cback2.Color.B - cback1.Color.B) / (nbcolor - 1) + cback1.Color.B;
 
-                    back = new ColorIndex(System.Drawing.Color.FromArgb(r, g, b), -1);
+                    back = new ColorIndex(System.Drawing.Color.FromArgb(r, g, b), ColorIndex.COLOR_PERSO);
                 }
             }
 

@@ -14,9 +14,9 @@ namespace MSN_Couleur
         public void ResetStyle()
         {
             // Every character gets the same new StyledText instance.
-            StyledText clone = new StyledText();
+            StyledText style = new StyledText();
             foreach (CharType c in formatted)
-                c.Style = clone;
+                c.Style = style;
             Update();
         }
         /// <summary>

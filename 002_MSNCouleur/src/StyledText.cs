@@ -93,8 +93,7 @@ namespace MSN_Couleur
             {
                 // Values match FontStyle Bold=1, Italic=2, Underline=4, Strikeout=8, so bold and
                 // underline give 5.
-                System.Drawing.FontStyle fs = (System.Drawing.FontStyle)((Gras?1:0) + (Italic?2:0)+ (Souligné?4:0)+ (Barré?8:0));
-                return fs;
+                return (System.Drawing.FontStyle)((Gras?1:0) + (Italic?2:0)+ (Souligné?4:0)+ (Barré?8:0));
             }
 
             /// <summary>

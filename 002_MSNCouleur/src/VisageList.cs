@@ -7,7 +7,7 @@ namespace MSN_Couleur
     public class VisageListMaker<T> : AItemListLoader<T, CharType> where T : VisageListMaker<T>, new()
     {
         protected VisageListMaker()
-            : base("visage.txt")
+            : base(Config.VisageFile)
         {
         }
 

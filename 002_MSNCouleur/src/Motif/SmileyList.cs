@@ -10,16 +10,16 @@ namespace MSN_Couleur.Motif
         /// Line format is "{:N:}" followed by space-separated shortcuts. For example, "{:3:} :)
         /// :-)" gives index 3 with shortcuts ":)" and ":-)". The match is not anchored.
         /// </summary>
-        const string REGEX_ALPHABET = @"{:(?<Index>\d+):}(?<Lettres>.*)";
+        const string REGEX_SMILEY = @"{:(?<Index>\d+):}(?<Lettres>.*)";
 
         /// <summary>
         /// Relative path, resolved against the current working directory.
         /// </summary>
-        public SmileyListMaker() : base("smiley.txt")  { ; }
+        public SmileyListMaker() : base(Config.SmileyFile)  { ; }
         protected override void ParseLine(int numline, string str)
         {
 
-            Regex reg = new Regex(REGEX_ALPHABET);
+            Regex reg = new Regex(REGEX_SMILEY);
             Match match = reg.Match(str);
             if (match.Success)
             {
@@ -32,9 +32,7 @@ namespace MSN_Couleur.Motif
                     list.Add(new CharType(sh, true));
                 // A line without shortcuts makes SmileyShorcut throw, and an index too large for
                 // int makes int.Parse throw. Both are logged by the loader.
-                SmileyShorcut sl = new SmileyShorcut(int.Parse(index_str), list); ;
-                
-                Add(sl);
+                Add(new SmileyShorcut(int.Parse(index_str), list));
             }
 
             else
@@ -48,7 +46,7 @@ namespace MSN_Couleur.Motif
     public class SmileyList : SmileyListMaker<SmileyList>
     {
         
-        Dictionary<String, int> index2shorcut;
+        Dictionary<String, int> shorcut2index;
 
         public SmileyList()
             : base() { ; }
@@ -74,16 +72,16 @@ namespace MSN_Couleur.Motif
         {
             // Built once on the first call, so entries added later are not seen. The same shortcut
             // on two lines makes Dictionary.Add throw.
-            if (index2shorcut == null)
+            if (shorcut2index == null)
             {
-                index2shorcut = new Dictionary<string, int>();
+                shorcut2index = new Dictionary<string, int>();
                 foreach (SmileyShorcut sc in this)
                     foreach (CharType car in sc.List)
-                        index2shorcut.Add(car.Char, sc.Index);
+                        shorcut2index.Add(car.Char, sc.Index);
             }
-            if (index2shorcut.ContainsKey(shorcut))
+            if (shorcut2index.ContainsKey(shorcut))
             {
-                return index2shorcut[shorcut];
+                return shorcut2index[shorcut];
             }
             // Unknown shortcuts give -1.
             return -1;
