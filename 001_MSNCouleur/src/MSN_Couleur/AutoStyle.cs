@@ -10,7 +10,7 @@ namespace MSN_Couleur
     public class AutoStyle : DecoList<AutoStyle>
     {
         public AutoStyle()
-            : base("style.txt")
+            : base(Config.StyleFile)
         {
         }
     }

@@ -142,12 +142,12 @@ namespace MSN_Couleur
 				// Index -2 means no colour was set, so no tag was ever opened for it.
 				if (modified || c == null || c.Style.Back != current.Back)
 				{
-					if (current.Back.Index != -2)
+					if (current.Back.Index != ColorIndex.COLOR_DEFAULT)
 						stack_tokens.Push(bgcolor_off);
 					modified = true;
 				}
 				if (modified || c == null || c.Style.Front != current.Front)
-					if (current.Front.Index != -2)
+					if (current.Front.Index != ColorIndex.COLOR_DEFAULT)
 					{
 						stack_tokens.Push(color_off);
 						modified = true;
@@ -185,12 +185,12 @@ namespace MSN_Couleur
 				}
 				if (modified || current == null || c.Style.Back != current.Back)
 				{
-					if (c.Style.Back.Index != -2)
+					if (c.Style.Back.Index != ColorIndex.COLOR_DEFAULT)
 						queue_tokens.Enqueue(string.Format(bgcolor_on, string.Format(color_code, c.Style.Back.Color.R, c.Style.Back.Color.G, c.Style.Back.Color.B)));
 					modified = true;
 				}
 				if (modified || current == null || c.Style.Front != current.Front)
-					if (c.Style.Front.Index != -2)
+					if (c.Style.Front.Index != ColorIndex.COLOR_DEFAULT)
 					{
 						queue_tokens.Enqueue(string.Format(color_on, string.Format(color_code, c.Style.Front.Color.R, c.Style.Front.Color.G, c.Style.Front.Color.B)));
 						modified = true;

@@ -94,9 +94,9 @@ namespace MSN_Couleur
 
                 // Index -2 stands for the automatic colour, which gets no tag in either direction.
                 if (flag || c == null || c.Style.Back != current.Back)
-                { if (current.Back.Index != -2) stack_endstyle.Push("[/f]"); flag = true; }//On oublie -2 (Auto).
+                { if (current.Back.Index != ColorIndex.COLOR_DEFAULT) stack_endstyle.Push("[/f]"); flag = true; }//On oublie -2 (Auto).
 
-                if ((flag || c == null || c.Style.Front != current.Front) && (current.Front.Index != -2))//On oublie -2 (Auto).
+                if ((flag || c == null || c.Style.Front != current.Front) && (current.Front.Index != ColorIndex.COLOR_DEFAULT))//On oublie -2 (Auto).
                 { stack_endstyle.Push("[/c]"); flag = true; }
 
                 while (stack_endstyle.Count > 0)
@@ -122,9 +122,9 @@ namespace MSN_Couleur
 
 
                 if (flag || current == null || c.Style.Back != current.Back)//On oublie -2 (Auto).
-                { if (c.Style.Back.Index != -2) queue_startstyle.Enqueue("[f=#" + string.Format("{0:X2}{1:X2}{2:X2}", c.Style.Back.Color.R, c.Style.Back.Color.G, c.Style.Back.Color.B) + "]"); flag = true; }
+                { if (c.Style.Back.Index != ColorIndex.COLOR_DEFAULT) queue_startstyle.Enqueue("[f=#" + string.Format("{0:X2}{1:X2}{2:X2}", c.Style.Back.Color.R, c.Style.Back.Color.G, c.Style.Back.Color.B) + "]"); flag = true; }
 
-                if ((flag || current == null || c.Style.Front != current.Front) && c.Style.Front.Index != -2)//On oublie -2 (Auto).
+                if ((flag || current == null || c.Style.Front != current.Front) && c.Style.Front.Index != ColorIndex.COLOR_DEFAULT)//On oublie -2 (Auto).
                 { queue_startstyle.Enqueue("[c=#" + string.Format("{0:X2}{1:X2}{2:X2}",c.Style.Front.Color.R,c.Style.Front.Color.G,c.Style.Front.Color.B) + "]"); flag = true; }
 
                 while (queue_startstyle.Count > 0)

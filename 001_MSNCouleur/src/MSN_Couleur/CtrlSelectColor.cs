@@ -17,7 +17,7 @@ namespace MSN_Couleur
         private const int DELAY_MOUSE_LEAVE = 50;
         public event SelectColorDelegate SelectColor;
         public delegate void SelectColorDelegate(CtrlSelectColor sender, int Index, Color Color);
-        private int selectedindex = -2;
+        private int selectedindex = ColorIndex.COLOR_DEFAULT;
         private Color selectedcolor = Color.Transparent;
         private Color default_color = Color.Transparent;
         public Color DefaultColor
@@ -31,7 +31,7 @@ namespace MSN_Couleur
                 default_color = value;
                 // Reapplied so the preview and subscribers see the new default when it is the
                 // current selection.
-                if (SelectedIndex == -2)
+                if (SelectedIndex == ColorIndex.COLOR_DEFAULT)
                     SelectIndex(SelectedIndex);
             }
         }
@@ -106,7 +106,7 @@ namespace MSN_Couleur
             {
                 // On cancel the method returns before storing the index or raising the event, with
                 // the frame already hidden.
-                case -1:
+                case ColorIndex.COLOR_PERSO:
 
                     {
                         ColorDialog dlg = new ColorDialog();
@@ -116,7 +116,7 @@ namespace MSN_Couleur
                         selectedcolor = dlg.Color;
                     }
                     break;
-                case -2:
+                case ColorIndex.COLOR_DEFAULT:
                     selectedcolor = DefaultColor;
                     break;
                 default:
@@ -171,18 +171,17 @@ namespace MSN_Couleur
         {
             if (sender == pictChooseColor)
             {
-                SelectIndex(-1);
-                if (selectedindex == -1)
+                SelectIndex(ColorIndex.COLOR_PERSO);
+                if (selectedindex == ColorIndex.COLOR_PERSO)
                     pictChooseColor.BorderStyle = BorderStyle.FixedSingle;
             }
             else if (sender == pictPreviewColor)
-                SelectIndex(-2);
+                SelectIndex(ColorIndex.COLOR_DEFAULT);
         }
 
         private void pictSelectColor_MouseDown(object sender, MouseEventArgs e)
         {
-            int v;
-            v = GetIdxFromMousePos(e.X, e.Y);
+            int v = GetIdxFromMousePos(e.X, e.Y);
             if (v < -2)
                 return;
             SelectIndex(v);
@@ -221,8 +220,7 @@ namespace MSN_Couleur
 
         private void pictSelectColor_MouseMove(object sender, MouseEventArgs e)
         {
-            int v;
-            v = GetIdxFromMousePos(e.X, e.Y);
+            int v = GetIdxFromMousePos(e.X, e.Y);
             if (v < -2)
                 return;
             // The tooltip is reset only when the cell changes, not on every move.

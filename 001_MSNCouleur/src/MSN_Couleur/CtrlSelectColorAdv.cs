@@ -11,7 +11,7 @@ namespace MSN_Couleur
             InitializeComponent();
             SelectIndex(SelectedIndex);
         }
-        private int selectedindex = -2;
+        private int selectedindex = ColorIndex.COLOR_DEFAULT;
         private Color selectedcolor = Color.Transparent;
         private Color default_color = Color.Transparent;
 
@@ -42,7 +42,7 @@ namespace MSN_Couleur
             {
                 default_color = value;
                 // The default color only repaints when the default is what is shown.
-                if (SelectedIndex == -2)
+                if (SelectedIndex == ColorIndex.COLOR_DEFAULT)
                     SelectIndex(SelectedIndex);
             }
         }
@@ -64,9 +64,9 @@ namespace MSN_Couleur
             // Index -2 shows the default color, and -1 keeps whatever selectedcolor already holds,
             // so a color from SelectColorIndex survives. Any other index is looked up in the
             // palette.
-            if (selectedindex != -1)
+            if (selectedindex != ColorIndex.COLOR_PERSO)
                 selectedcolor =
-                    (selectedindex == -2 ? default_color : getColorFromIndex(index));
+                    (selectedindex == ColorIndex.COLOR_DEFAULT ? default_color : getColorFromIndex(index));
             toolTip1.Active = false;
             toolTip1.SetToolTip(pictSelectColor, (selectedindex >= 0 ? selectedindex.ToString() : ""));
             toolTip1.Active = true;

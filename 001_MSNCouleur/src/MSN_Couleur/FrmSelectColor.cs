@@ -50,7 +50,7 @@ namespace MSN_Couleur
         public void SelectIndex(int index)
         {
             selectedindex = index;
-            if ((selectedindex != -1) && (is_loaded))
+            if ((selectedindex != ColorIndex.COLOR_PERSO) && (is_loaded))
                 ctrlSelectColor1.SelectIndex(index);
         }
 

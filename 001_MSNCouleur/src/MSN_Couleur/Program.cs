@@ -23,7 +23,7 @@ namespace MSN_Couleur
             logger.Option_UrlPOST = "http://www.colorchat.example/interact/crash.php";
 
             // The log file is written next to the executable rather than the working directory.
-            logger.Option_FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "execlog.txt");
+            logger.Option_FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Config.ExecLogFile);
             // Run executes inside the logger so failures during startup and the message loop reach
             // the log file and the crash URL.
             logger.RunMethod(new CrashLogger.DelCallBack(Run));

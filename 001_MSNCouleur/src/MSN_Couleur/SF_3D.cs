@@ -298,67 +298,67 @@ namespace MSN_Couleur
 			// Each entry gives, in order: left, right, middle, text and decoration styles, each
 			// built from two ColorIndex values. -2 means no colour is set.
 			lst3D.Add(new Defined3D("D3D_DEFAULT",              true,   true,   true,
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			lst3D.Add(new Defined3D("D3D_GRAY",                 true,   true,   true,
-									new StyledText(new ColorIndex(0), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(14), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
+									new StyledText(new ColorIndex(0), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(14), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
 									new StyledText(new ColorIndex(1), new ColorIndex(15)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			lst3D.Add(new Defined3D("D3D_ORANGE",               true,   true,   true,
-									new StyledText(new ColorIndex(0), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(45), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
+									new StyledText(new ColorIndex(0), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(45), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
 									new StyledText(new ColorIndex(7), new ColorIndex(18)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			lst3D.Add(new Defined3D("D3D_RED",                  true,   true,   true,
-									new StyledText(new ColorIndex(0), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(55), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
+									new StyledText(new ColorIndex(0), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(55), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
 									new StyledText(new ColorIndex(4), new ColorIndex(19)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			lst3D.Add(new Defined3D("D3D_PINK",                 true,   true,   true,
-									new StyledText(new ColorIndex(0), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(47), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
+									new StyledText(new ColorIndex(0), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(47), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
 									new StyledText(new ColorIndex(13), new ColorIndex(20)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			lst3D.Add(new Defined3D("D3D_BLUE",                 true,   true,   true,
-									new StyledText(new ColorIndex(0), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(57), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
+									new StyledText(new ColorIndex(0), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(57), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
 									new StyledText(new ColorIndex(12), new ColorIndex(21)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			lst3D.Add(new Defined3D("D3D_GREEN",                true,   true,   true,
-									new StyledText(new ColorIndex(0), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(59), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
+									new StyledText(new ColorIndex(0), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(59), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
 									new StyledText(new ColorIndex(50), new ColorIndex(23)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			lst3D.Add(new Defined3D("D3D_YELLOW",               true,   true,   true,
-									new StyledText(new ColorIndex(0), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(60), new ColorIndex(-2)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2)),
+									new StyledText(new ColorIndex(0), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(60), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT)),
 									new StyledText(new ColorIndex(51), new ColorIndex(24)),
-									new StyledText(new ColorIndex(-2), new ColorIndex(-2))
+									new StyledText(new ColorIndex(ColorIndex.COLOR_DEFAULT), new ColorIndex(ColorIndex.COLOR_DEFAULT))
 						  )
 					 );
 			#endregion

@@ -48,7 +48,7 @@ namespace MSN_Couleur
             }
         }
 
-        private int maxlen = 128;
+        private int maxlen = Config.MAX_LEN;
         public int MaxLen
         {
             get { return maxlen; }
@@ -59,7 +59,7 @@ namespace MSN_Couleur
             }
         }
 
-        private int nbcolor = 10;
+        private int nbcolor = Config.DEFAULT_NB_COLOR;
         public int NbColor
         {
             get { return nbcolor; }
@@ -208,7 +208,7 @@ namespace MSN_Couleur
                 FormattedText newformatpseudo_inf = newformatpseudo;
                 // Raise the count while the real encoded length stays under MaxLen; the count
                 // never exceeds the number of characters.
-                while (PseudoLenght(newformatpseudo_inf) < MaxLen && nbcolor_message < newformatpseudo_inf.Count)
+                while (PseudoLength(newformatpseudo_inf) < MaxLen && nbcolor_message < newformatpseudo_inf.Count)
                 {
                     newformatpseudo = newformatpseudo_inf;
                     nbcolor_message++;
@@ -218,13 +218,13 @@ namespace MSN_Couleur
                 // at the limit: lower it until it fits or reaches 1.
                 if (ReferenceEquals(newformatpseudo_inf, newformatpseudo))
                 {
-                    while (PseudoLenght(newformatpseudo) > MaxLen && nbcolor_message > 1)
+                    while (PseudoLength(newformatpseudo) > MaxLen && nbcolor_message > 1)
                     {
                         nbcolor_message--;
                         newformatpseudo = ColoredPseudo(nbcolor_message, texttocoloring, cfront1, cfront2, cback1, cback2);
                     }
                 }
-                else if (PseudoLenght(newformatpseudo_inf) <= MaxLen)
+                else if (PseudoLength(newformatpseudo_inf) <= MaxLen)
                     newformatpseudo = newformatpseudo_inf;
                 else
                     nbcolor_message--;
@@ -238,7 +238,7 @@ namespace MSN_Couleur
         /// Measures the length in the MSN code format including the suffix, since that is what
         /// MaxLen limits.
         /// </summary>
-        private int PseudoLenght(FormattedText pseudo)
+        private int PseudoLength(FormattedText pseudo)
         {
             int lenght;
             lenght = CCG_MSN.Inst.Convert(pseudo + suffixe).Length;
@@ -269,7 +269,7 @@ namespace MSN_Couleur
 
             // Segments may be fractional: 10 characters with 4 colours gives 2.5 per segment, so
             // colours change at indices 0, 3, 5 and 8.
-            float nbchar_segment = (float)newformatpseudo.Count / (float)nbcolor;
+            float nbchar_segment = (float)newformatpseudo.Count / nbcolor;
             float index_char = 0;
             int numero_segment = 0;
             StyledText color = null;
