@@ -67,7 +67,7 @@ namespace MSN_Couleur
     /// </summary>
     public abstract class AStyleFactory : IStyleFactory
     {
-        private StyleFactoryModifyDelegate w;
+        private StyleFactoryModifyDelegate onModify;
         public event StyleFactoryModifyDelegate OnModify
         {
             // Synchronized on the instance, so add and remove cannot interleave and lose a
@@ -75,12 +75,12 @@ namespace MSN_Couleur
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                w += value;
+                onModify += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                w -= value;
+                onModify -= value;
             }
         }
         protected string pseudo = null;
@@ -182,11 +182,11 @@ namespace MSN_Couleur
                 // The suffix is appended after the subclass builds the text, so subclasses must
                 // not add it themselves.
                 formatted += suffixe;
-                if (w != null)
+                if (onModify != null)
                 {
                     // Reading Formatted here does not rebuild again because Modified was already
                     // cleared.
-                    w(this, Formatted);
+                    onModify(this, Formatted);
                 }
             }
             else

@@ -11,26 +11,26 @@ namespace MSN_Couleur
     /// </summary>
     public class AllFactory : List<IStyleFactory>, IStyleFactory
     {
-        private StyleFactoryModifyDelegate z;
+        private StyleFactoryModifyDelegate onModify;
         public event StyleFactoryModifyDelegate OnModify
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                z += value;
+                onModify += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                z -= value;
+                onModify -= value;
             }
         }
 
         public AllFactory() : base() { }
         public AllFactory(IEnumerable<IStyleFactory> collection)
             : base(collection) {
-                if (z != null)
-                    z = null;
+                if (onModify != null)
+                    onModify = null;
         }
 
         public string Pseudo

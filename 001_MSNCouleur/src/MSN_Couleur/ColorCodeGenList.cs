@@ -102,7 +102,7 @@ namespace MSN_Couleur
 
         private string ApplyStyle(string code, ref StyledText current, CharType c)
         {
-            bool skipsomething = false;
+            bool shouldReset = false;
             bool colorreset = false;
             // Returning to a default colour needs a reset: "·0" when no text style remains, else
             // "·$". Either clears both colours, so a colour that stays is written again below.
@@ -112,7 +112,7 @@ namespace MSN_Couleur
                 colorreset = true;
                 if (!c.Style.Gras && !c.Style.Italic && !c.Style.Souligné && !c.Style.Barré)
                 {
-                        skipsomething = true;
+                        shouldReset = true;
                         code += "·0";
                 }
                 else
@@ -122,7 +122,7 @@ namespace MSN_Couleur
             }
 
             // After "·0" the text styles are already off, so no toggle codes are emitted.
-            if (!skipsomething)
+            if (!shouldReset)
             {
                 if (c.Style.Gras != current.Gras)
                     code += "·#";

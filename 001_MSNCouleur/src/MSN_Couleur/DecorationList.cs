@@ -157,7 +157,7 @@ namespace MSN_Couleur
 					float interdegrad =
 						text.Count == 0 ? 0 : (float)nbdegrad / text.Count;
 					int idegrad = 0;
-					string strin = "";
+					string dgcumulator = "";
 					// Runs one step past the last letter so that the final run is flushed. The
 					// break stops it before indexing past the end.
 					for (int i = 0; i <= nbchar; ++i)
@@ -166,24 +166,24 @@ namespace MSN_Couleur
 						int ideg = (int)((i + 0.5) * interdegrad);
 						if (ideg > idegrad)
 						{
-							str += degrad[idegrad].GetText(strin);
+							str += degrad[idegrad].GetText(dgcumulator);
 							idegrad = ideg;
-							strin = "";
+							dgcumulator = "";
 						}
 						if (i == nbchar)
 							break;
 						if (i > 0 && nbinterlettre > 0)
-							strin += interlettre[(i - 1) % nbinterlettre];
+							dgcumulator += interlettre[(i - 1) % nbinterlettre];
 						string letter = text[i].Char;
 						if (nblettre > 0 && letter != null && letter != "" && letter != " ")
-							strin += lettre[i % nblettre].GetText(letter);
+							dgcumulator += lettre[i % nblettre].GetText(letter);
 						else
-							strin += letter;
+							dgcumulator += letter;
 					}
 					// With no D patterns nothing is flushed, so the collected text is used
 					// directly.
 					if (nbdegrad == 0)
-						str = strin;
+						str = dgcumulator;
 				}
 				else
 					str = CCG_MSN.Inst.Convert(text);
