@@ -58,14 +58,14 @@ namespace MSN_Couleur
         protected override void ParseLine(int numline, string str)
         {
             Regex regexalphabet = new Regex(REGEX_ALPHABET);
-            Match matchcouleur = regexalphabet.Match(str);
-            if (matchcouleur.Success)
+            Match matchalphabet = regexalphabet.Match(str);
+            if (matchalphabet.Success)
             {
-                string group = matchcouleur.Groups["Group"].Value;
+                string group = matchalphabet.Groups["Group"].Value;
                 // The header is null when "-Header" is absent, but a CharType is still built from
                 // it below.
-                string header = matchcouleur.Groups["Header"].Success?matchcouleur.Groups["Header"].Value:null;
-                string lettres = matchcouleur.Groups["Lettres"].Value;
+                string header = matchalphabet.Groups["Header"].Success?matchalphabet.Groups["Header"].Value:null;
+                string lettres = matchalphabet.Groups["Lettres"].Value;
 
                 // Splitting on spaces with RemoveEmptyEntries lets several spaces separate
                 // letters; each token, of any length, becomes one entry.

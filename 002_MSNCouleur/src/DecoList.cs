@@ -12,33 +12,33 @@ namespace MSN_Couleur
 	{
 		protected override void ParseLine(int numline, string str)
 		{
-			FormattedText Text = new FormattedText(str);
-			int Decoelement = -1;
+			FormattedText text = new FormattedText(str);
+			int decoelement = -1;
 			int psl = 0;
-			for (int k = 0; k < Text.Count; k++)
+			for (int k = 0; k < text.Count; k++)
 			{
 				// Looks for %PSEUDO% one character at a time among non-smiley elements; a mismatch
 				// starts the search again, from this character when it is a '%'.
-				if (!Text[k].IsSmiley && Text[k].Char[0] == Config.TextSplitter[psl])
+				if (!text[k].IsSmiley && text[k].Char[0] == Config.TextSplitter[psl])
 				{
 					psl++;
 					if (psl == Config.TextSplitter.Length)
 					{
-						Decoelement = k - psl + 1;
+						decoelement = k - psl + 1;
 						break;
 					}
 				}
 				else
-					psl = (!Text[k].IsSmiley && Text[k].Char[0] == '%') ? 1 : 0;
+					psl = (!text[k].IsSmiley && text[k].Char[0] == '%') ? 1 : 0;
 			}
 			// A marker at the start leaves only the right-hand part; a line without one is kept
 			// whole as the left part.
-			if (Decoelement == 0)
-				Add(new DualText(null, Text.GetRange(Config.TextSplitter.Length)));
-			else if (Decoelement >= 0)
-				Add(new DualText(Text.GetRange(0, Decoelement), Text.GetRange(Decoelement + Config.TextSplitter.Length)));
+			if (decoelement == 0)
+				Add(new DualText(null, text.GetRange(Config.TextSplitter.Length)));
+			else if (decoelement >= 0)
+				Add(new DualText(text.GetRange(0, decoelement), text.GetRange(decoelement + Config.TextSplitter.Length)));
 			else
-				Add(new DualText(Text, null));
+				Add(new DualText(text, null));
 		}
 
 		public DecoList(string filename)

@@ -161,7 +161,7 @@ namespace MSN_Couleur
         protected override void UpdateFormatted()
         {
             FormattedText newformatpseudo = Leet.Conv(Pseudo);
-            FormattedText del = new FormattedText();
+            FormattedText result = new FormattedText();
             
             //Style du caractère
             StyledText mleft = colorleft.CloneMe();
@@ -199,7 +199,7 @@ namespace MSN_Couleur
                     // A middle character is added between every pair of items, spaces and smileys
                     // included.
                     if (char_middle != "")
-                        del.Add(new CharType(char_middle, mmiddle));
+                        result.Add(new CharType(char_middle, mmiddle));
                 }
 
                 //Couleur des caractères
@@ -207,20 +207,20 @@ namespace MSN_Couleur
                 {
                     //Caractère de gauche
                     if (char_left != "")
-                        del.Add(new CharType(char_left, mleft));
+                        result.Add(new CharType(char_left, mleft));
 
                     //Lettre
                     car.Style = colortext;
-                    del.Add(car);
+                    result.Add(car);
 
                     //Caractère de droite
                     if (char_right != "")
-                        del.Add(new CharType(char_right, mright));
+                        result.Add(new CharType(char_right, mright));
                 }
                 else
                 {
                     car.Style = colortext;
-                    del.Add(car);
+                    result.Add(car);
                 }
             }
 
@@ -231,12 +231,12 @@ namespace MSN_Couleur
                 {
                     // A fused decoration takes the letter style instead of its own, and is not
                     // fused again.
-                    del=AddStyledDeco(del, new DecorationColor(Decoration.Text,ColorText,false));
+                    result=AddStyledDeco(result, new DecorationColor(Decoration.Text,ColorText,false));
                 }
                 else
-                    del=AddStyledDeco(del, Decoration);
+                    result=AddStyledDeco(result, Decoration);
             }
-            Formatted=del;
+            Formatted=result;
         }
     }
 
